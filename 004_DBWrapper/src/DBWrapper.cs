@@ -1,0 +1,197 @@
+using System;
+using System.Data;
+using ADODB;
+using System.Data.OleDb;   
+
+
+namespace DBWrapper
+{
+	public class DBWrapper
+	{
+	
+
+		private ADODB.Connection conn;
+		DataSet dset;
+		/// <summary>
+		/// These are static, so every instance shares them. A second instance replaces the path and
+		/// password that a later Connect would use.
+		/// </summary>
+		static string DB_PATH;
+		static string pwd;
+
+		public DBWrapper(string p, string password)
+		{
+			dset = new DataSet();
+			DB_PATH = p;
+			pwd = password;			
+			Connect();			
+		}
+
+		/// <summary>
+		/// This runs at finalization, not at a set time. Any exception from closing is swallowed.
+		/// </summary>
+		~DBWrapper()
+		{ 			
+			try 
+			{	
+				// Cleanup
+				dset.Dispose();
+				conn.Close();	
+			}
+			catch (Exception)
+			{
+			}
+		}
+		
+		public int Count 
+		{
+			get 
+			{
+				return dset.Tables.Count;
+			
+			}
+		
+		
+		} 
+
+		private void Connect()
+		{
+		
+			try 
+			{
+				conn = new ADODB.Connection();
+				string conn_string = string.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0}",DB_PATH);					
+				conn.Open(conn_string,"",pwd,-1);
+				
+			}
+			catch (Exception)
+			{
+			}
+		}
+
+		private ADODB.Recordset GetRecordSet (string sql)
+		{
+				
+			ADODB._Recordset a = new ADODB.RecordsetClass();
+			// The read-only recordset is copied into the DataSet by Fill. Nothing written to the
+			// resulting table goes back to the database.
+			a.Open(sql,conn, ADODB.CursorTypeEnum.adOpenDynamic ,ADODB.LockTypeEnum.adLockReadOnly,1 );
+			return (Recordset) a;
+
+		}
+
+		/// <summary>
+		/// Errors are written to the console and reported as false. Nothing is thrown to the
+		/// caller.
+		/// </summary>
+		public bool LoadTable(string sql, string tableName)
+		{
+				
+			bool returnStatus = false;
+			try 
+			{				
+				Recordset rs = GetRecordSet(sql);
+				OleDbDataAdapter da = new OleDbDataAdapter();
+				da.Fill(dset, rs, tableName);
+				returnStatus=true;
+			}
+			catch (Exception ex)
+			{
+				Console.WriteLine(ex.Message);
+				Console.WriteLine(" DBWrapper - UpdateTable : {0} : SQL:\"{1}\"" , tableName ,sql);
+				returnStatus=false;
+			
+			}
+			return returnStatus;
+		}
+		
+		/// <summary>
+		/// Loads the table from the db unless it is already cached.
+		/// </summary>
+		public DataTable GetTable(string tableName)
+		{
+			if (!dset.Tables.Contains(tableName)) 
+				LoadTable("SELECT * FROM " + tableName ,tableName);
+
+			return dset.Tables[tableName];		
+		}
+
+		public DataView GetView(string tableName)
+		{
+			if (!dset.Tables.Contains(tableName)) 
+				LoadTable("SELECT * FROM " + tableName ,tableName);
+
+			return new DataView(GetTable(tableName));
+		}
+
+		public void ClearTable(string tableName)
+		{
+			if (dset.Tables.Contains(tableName))
+				dset.Tables.Remove(tableName);
+		}
+
+		/// <summary>
+		/// Only rows are emptied. The tables stay in the DataSet, so Count is unchanged and
+		/// GetTable will not reload them.
+		/// </summary>
+		public bool Clear() 
+		{
+			bool returnStatus;
+			try 
+			{
+				dset.Clear();
+				returnStatus = true;
+			}
+			catch (Exception ex)
+			{
+				Console.WriteLine(ex.Message);
+				Console.WriteLine(" DBWrapper - Clear()  ");
+				returnStatus = false;
+			}
+			return returnStatus;		
+		}
+
+		public DataTable GetSQLTable(string sql)
+		{
+			DataTable dt = new DataTable();
+			try 
+			{
+			   // The SQL text itself is the cache key. Removing it first makes every call query
+			   // the database again instead of returning cached rows.
+			   ClearTable(sql);
+			   LoadTable (sql, sql);
+			   dt =  GetTable  (sql);				
+			}
+			catch (Exception ex)
+			{
+				Console.WriteLine(ex.Message);
+				Console.WriteLine(" DBWrapper - GetTable : SQL:\"{0}\"" , sql);
+			}
+
+			return dt;
+		}
+
+		public DataView GetSQLView(string sql)
+		{
+			return new DataView(GetSQLTable(sql));
+		}
+
+		public void ExecuteSQL(string sql)
+		{
+			try 
+			{
+				conn.BeginTrans();
+				Object obj;
+				conn.Execute(sql,out obj,-1);
+				conn.CommitTrans();
+				conn.BeginTrans();
+				conn.CommitTrans();		
+			}
+			catch (Exception ex)
+			{
+				Console.WriteLine(ex.Message);
+				Console.WriteLine(" DBWrapper - ExecuteSQL : SQL:\"{0}\"", sql);
+			}
+		}
+	}
+}

@@ -7,11 +7,6 @@ namespace Lorsavel.Pest.Model
 	/// Supported tree file formats for input.
 	/// </summary>
 	public enum TreeType { Xread, Nexus };
-	/// <summary>
-	/// Combined values list each included result kind; All covers matches, conflicts and
-	/// unresolved.
-	/// </summary>
-	public enum OutputDataType { Matches, Conflicts, Unresolved, MatchAndConf, MatchAndUnres, ConfAndUnres, All };
 	public enum TypeOfProgress { Started, Continuing, Completed };
 
 	/// <summary>

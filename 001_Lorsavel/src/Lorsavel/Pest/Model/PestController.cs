@@ -4,10 +4,6 @@ using System.Collections;
 
 namespace Lorsavel.Pest.Model
 {
-	public delegate void	ProgressListener(string argEndMessage, int argY, TypeOfProgress argTypeOfProgress);
-
-	public delegate void	ErrorListener(Exception argException);
-
 	/// <summary>
 	/// Runs an analysis of every matching tree file against the reference and reports progress and
 	/// errors through events.

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Data;
 using ADODB;
 using System.Data.OleDb;   
@@ -91,8 +92,7 @@ namespace DBWrapper
 			try 
 			{				
 				Recordset rs = GetRecordSet(sql);
-				OleDbDataAdapter da = new OleDbDataAdapter();
-				da.Fill(dset, rs, tableName);
+				FillTable(rs, tableName);
 				returnStatus=true;
 			}
 			catch (Exception ex)
@@ -105,6 +105,48 @@ namespace DBWrapper
 			return returnStatus;
 		}
 		
+		/// <summary>
+		/// Reads the recordset into the table named tableName, as a data adapter's Fill does: the
+		/// table is made or added to, a repeated column name gets a number, and each column takes
+		/// the type of its values (object where they differ or are all null).
+		/// </summary>
+		private void FillTable(Recordset rs, string tableName)
+		{
+			ArrayList rows = new ArrayList();
+			for (; !rs.EOF; rs.MoveNext())
+			{
+				object[] row = new object[rs.Fields.Count];
+				for (int i = 0; i < row.Length; i++)
+					row[i] = rs.Fields[i].Value;
+				rows.Add(row);
+			}
+			DataTable table = dset.Tables.Contains(tableName) ? dset.Tables[tableName] : new DataTable(tableName);
+			string[] names = new string[rs.Fields.Count];
+			for (int i = 0; i < names.Length; i++)
+			{
+				names[i] = rs.Fields[i].Name;
+				for (int n = 1; Array.IndexOf(names, names[i]) < i; n++)
+					names[i] = rs.Fields[i].Name + n;
+				if (!table.Columns.Contains(names[i]))
+				{
+					Type type = null;
+					foreach (object[] row in rows)
+						if (!(row[i] is DBNull))
+							type = (type == null || type == row[i].GetType()) ? row[i].GetType() : typeof(object);
+					table.Columns.Add(names[i], type == null ? typeof(object) : type);
+				}
+			}
+			foreach (object[] row in rows)
+			{
+				DataRow dataRow = table.NewRow();
+				for (int i = 0; i < names.Length; i++)
+					dataRow[names[i]] = row[i];
+				table.Rows.Add(dataRow);
+			}
+			if (!dset.Tables.Contains(tableName))
+				dset.Tables.Add(table);
+		}
+
 		/// <summary>
 		/// Loads the table from the db unless it is already cached.
 		/// </summary>

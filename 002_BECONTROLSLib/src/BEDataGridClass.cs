@@ -12,6 +12,16 @@ namespace BECONTROLSLib
     [ComImport, Guid("C26017B3-975B-429E-BC20-2117C63664FF"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), ComSourceInterfaces("BECONTROLSLib._IBEDataGridEvents\0\0")]
     public class BEDataGridClass : IBEDataGrid, BEDataGrid, _IBEDataGridEvents_Event
     {
+        public virtual extern event _IBEDataGridEvents_OnRowClickEventHandler OnRowClick;
+        public virtual extern event _IBEDataGridEvents_OnRowDblClickEventHandler OnRowDblClick;
+        public virtual extern event _IBEDataGridEvents_OnDragStartEventHandler OnDragStart;
+        public virtual extern event _IBEDataGridEvents_OnDropEventHandler OnDrop;
+        public virtual extern event _IBEDataGridEvents_OnHeaderClickEventHandler OnHeaderClick;
+        public virtual extern event _IBEDataGridEvents_OnMouseDownEventHandler OnMouseDown;
+        public virtual extern event _IBEDataGridEvents_OnMouseUpEventHandler OnMouseUp;
+        public virtual extern event _IBEDataGridEvents_OnMouseDownPixelEventHandler OnMouseDownPixel;
+        public virtual extern event _IBEDataGridEvents_OnMouseLeaveEventHandler OnMouseLeave;
+
         /// <summary>
         /// Every member below is an extern with no managed body, and the runtime routes each call
         /// to the COM object. Each DispId must match the number the native type library gives that
@@ -91,10 +101,114 @@ namespace BECONTROLSLib
         [DispId(1610743823)]
         public virtual extern void Redraw();
 
-        /// <summary>
-        /// The DispIds jump here from ...823 to ...893, so no member of this class uses the numbers
-        /// in between. Do not fill that gap with guessed values.
-        /// </summary>
+        [DispId(1610743824)]
+        public virtual extern int NumElements { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        [DispId(1610743825)]
+        public virtual extern int PageStartRow { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [DispId(1610743827)]
+        public virtual extern int SelectedRow { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [DispId(1610743829)]
+        public virtual extern int SelectedColumn { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [DispId(1610743831)]
+        public virtual extern int CurrentRow { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [DispId(1610743833)]
+        public virtual extern int CurrentColumn { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [DispId(1610743835)]
+        public virtual extern int NumHeaderRows { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [DispId(1610743837)]
+        public virtual extern int GridStyle_PositionByRow { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [DispId(1610743839)]
+        public virtual extern int GridStyle_FollowMouse { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [DispId(1610743841)]
+        public virtual extern int GridStyle_ColumnLines { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [DispId(1610743843)]
+        public virtual extern int GridStyle_SelectionScroll { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [DispId(1610743845)]
+        public virtual extern int GridStyle_AlternateRowColors { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [DispId(1610743847)]
+        public virtual extern int GridStyle_LineColor { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [DispId(1610743849)]
+        public virtual extern int GridStyle_DataPadding { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [DispId(1610743851)]
+        public virtual extern int GridStyle_ShowHoverHilite { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [DispId(1610743853)]
+        public virtual extern int GridStyle_HoverTextColor { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [DispId(1610743855)]
+        public virtual extern int GridStyle_HoverBGColor { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [DispId(1610743857)]
+        public virtual extern int GridStyle_HiliteEntireHoverRow { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [DispId(1610743859)]
+        public virtual extern int GridStyle_ShowSelectionHilite { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [DispId(1610743861)]
+        public virtual extern int GridStyle_SelectionTextColor { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [DispId(1610743863)]
+        public virtual extern int GridStyle_SelectionBGColor { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [DispId(1610743865)]
+        public virtual extern int GridStyle_HiliteEntireSelectionRow { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [DispId(1610743867)]
+        public virtual extern int GridStyle_ShowSortHeaderHilite { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [DispId(1610743869)]
+        public virtual extern int GridStyle_ShowHeaderHoverHilite { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [DispId(1610743871)]
+        public virtual extern int GridStyle_SortHeaderTextColor { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [DispId(1610743873)]
+        public virtual extern int GridStyle_SortHeaderBGColor { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [DispId(1610743875)]
+        public virtual extern int GridStyle_HeaderHoverTextColor { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [DispId(1610743877)]
+        public virtual extern int GridStyle_HeaderHoverBGColor { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [DispId(1610743879)]
+        public virtual extern int AlternateRowColor1 { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [DispId(1610743881)]
+        public virtual extern int AlternateRowColor2 { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [DispId(1610743883)]
+        public virtual extern int LockColumns { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [DispId(1610743885)]
+        public virtual extern int SortColumn { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [DispId(1610743887)]
+        public virtual extern string ImagePath { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(1610743889)]
+        public virtual extern int DataLayer { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [DispId(1610743891)]
+        public virtual extern int NumRows { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        [DispId(1610743892)]
+        public virtual extern int NumColumns { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610743893)]
         public virtual extern void SetRowStyle_FillBGFlag(int row, int dofill);
@@ -338,9 +452,14 @@ namespace BECONTROLSLib
         [DispId(1610743947)]
         public virtual extern void SetColumnStyle_ClearFontSettings(int col);
 
+        [DispId(1610743948)]
+        public virtual extern int ScrollAnchorColumn { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        [DispId(1610743949)]
+        public virtual extern int ClickRepeatCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         /// <summary>
-        /// The DispIds jump from ...947 to ...950 here, and no member of this class uses the two
-        /// numbers skipped. Both search flags are sent as 1 when omitted, so a call with only a
+        /// Both search flags are sent as 1 when omitted, so a call with only a
         /// column and a value uses those settings.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]

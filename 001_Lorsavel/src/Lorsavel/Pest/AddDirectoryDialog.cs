@@ -106,20 +106,20 @@ namespace Lorsavel.Pest
 		#endregion
 
 		/// <summary>
-		/// Hide rather than Close keeps the form alive so GetDirectoryName can still return dirName
-		/// after ShowDialog ends.
+		/// Setting DialogResult ends ShowDialog (a Hide does not under Mono, and leaves the owner
+		/// disabled) and keeps the form alive, so GetDirectoryName can still return dirName.
 		/// </summary>
 		private void btnOK_Click(object sender, System.EventArgs e)
 		{
             dirName = txtDirName.Text;
-			this.Hide();
+			this.DialogResult = DialogResult.OK;
 		}
 
 		private void btnCancel_Click(object sender, System.EventArgs e)
 		{
 			// Cancel reports an empty name, which callers treat as no directory.
 			dirName = "";
-			this.Hide();
+			this.DialogResult = DialogResult.Cancel;
 		}
 
 		/// <summary>

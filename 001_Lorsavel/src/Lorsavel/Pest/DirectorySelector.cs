@@ -25,6 +25,9 @@ namespace Lorsavel.Pest
 			//
 
 			InitializeComponent();
+			// Paths are joined with the system's separator, so a root such as "/" gives "//etc",
+			// collapsed below, and not "/\etc", which Mono reads as a network path.
+			treeDirs.PathSeparator = System.IO.Path.DirectorySeparatorChar.ToString();
 
 
 			// populate the tree view
@@ -158,8 +161,8 @@ namespace Lorsavel.Pest
 	 
 			argNode.Nodes.Clear();							// clear out the current subdir nodes
 			// FullPath joins node texts with the TreeView separator. Drive roots end in a
-			// backslash, so the joined path can contain doubled backslashes.
-			string[] dirNames = System.IO.Directory.GetDirectories(argNode.FullPath);
+			// separator, so the joined path can contain a doubled one, collapsed here.
+			string[] dirNames = System.IO.Directory.GetDirectories(argNode.FullPath.Replace(treeDirs.PathSeparator + treeDirs.PathSeparator, treeDirs.PathSeparator));
 			string node = "";
 			System.IO.DirectoryInfo dirInfo = null;
 			foreach (string dirName in dirNames)
@@ -175,15 +178,16 @@ namespace Lorsavel.Pest
 		private void btnCancel_Click(object sender, System.EventArgs e)
 		{
 			selectedDir = "";
-			this.Hide();
+			// DialogResult ends ShowDialog; a Hide does not under Mono, and leaves the owner disabled.
+			this.DialogResult = DialogResult.Cancel;
 		}
 
 		private void btnSelect_Click(object sender, System.EventArgs e)
 		{
-			// Collapses the doubled backslash that appears after a drive root. This throws if no
+			// Collapses the doubled separator that appears after a drive root. This throws if no
 			// node is selected.
-			selectedDir = (treeDirs.SelectedNode.FullPath).Replace("\\\\", "\\");
-			this.Hide();
+			selectedDir = (treeDirs.SelectedNode.FullPath).Replace(treeDirs.PathSeparator + treeDirs.PathSeparator, treeDirs.PathSeparator);
+			this.DialogResult = DialogResult.OK;
 		}
 
 		private void treeDirs_DoubleClick(object sender, System.EventArgs e)
@@ -203,7 +207,7 @@ namespace Lorsavel.Pest
 			{
 				try
 				{
-					string parentDir = (treeDirs.SelectedNode.FullPath).Replace("\\\\", "\\");
+					string parentDir = (treeDirs.SelectedNode.FullPath).Replace(treeDirs.PathSeparator + treeDirs.PathSeparator, treeDirs.PathSeparator);
 					string newDirPath = parentDir + "\\" + dirName;
 
 					System.IO.Directory.CreateDirectory(newDirPath);

@@ -1596,7 +1596,7 @@ namespace Lorsavel.Pest
 			string ambiguity = "amb=";
 			if ( !rbAmbEquals.Checked)
 			{
-				ambiguity = "abm-";
+				ambiguity = "amb-";
 			}
 
 			string pathToOutput = this.txtNonaTrees.Text;

@@ -14,11 +14,11 @@ namespace Lorsavel.Pest.Model
 		{
 			File.Copy(argPathToNona, argOutputDir+"\\nona.exe", true);
 			string matrixFileName = "";
-			int index = argPathToMatrix.LastIndexOf("\\");
+			int index = argPathToMatrix.LastIndexOfAny(new char[] {'\\', '/'});
 			matrixFileName = argPathToMatrix.Substring(index+1);
 			File.Copy(argPathToMatrix, argOutputDir+"\\"+matrixFileName, true);
 			string batchFileName = "";
-			index = argPathToBatch.LastIndexOf("\\");
+			index = argPathToBatch.LastIndexOfAny(new char[] {'\\', '/'});
 			batchFileName = argPathToBatch.Substring(index+1);
 			if(argCopyBatToOut)
 				File.Copy(argPathToBatch, argOutputDir+"\\"+batchFileName, true);

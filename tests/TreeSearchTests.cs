@@ -1,0 +1,117 @@
+using System;
+using System.IO;
+using System.Text.RegularExpressions;
+using Lorsavel.Pest.Model;
+using Xunit;
+
+namespace Tests
+{
+	public class TreeSearchTests
+	{
+		static string Batch(string amb, int interval, int replicates, bool keep, bool swap)
+		{
+			string file = Path.Combine(CongruenceTests.NewDir(), "b.bat");
+			Assert.True(NonaBatchWriter.WriteNonaBatchFile(amb, "t", interval, replicates, keep, 7, 25, swap, file));
+			return File.ReadAllText(file);
+		}
+
+		[Fact]
+		public void NonaSearchThenCongruenceWithTheConsensusAsReference()
+		{
+			string dir = CongruenceTests.NewDir();
+			string trees = Path.Combine(dir, "trees");
+			Directory.CreateDirectory(trees);
+			string matrix = Path.Combine(dir, "m.ss");
+			File.WriteAllText(matrix, "xread\n'five taxa'\n8 5\nA 00000000\nB 11000000\nC 11110000\nD 11111100\nE 11111111\n;\n");
+			string batch = Path.Combine(trees, "tmp.bat");
+			string nona = Path.Combine(Path.GetDirectoryName(typeof(TreeSearchTests).Assembly.Location), "nona.exe");
+			string cwd = Directory.GetCurrentDirectory();
+
+			Assert.True(NonaBatchWriter.WriteNonaBatchFile("amb-", "t", 50, 2, true, 10, 5, false, batch));
+			try { NonaRunner.RunNona(nona, batch, trees, matrix, false, true); }
+			finally { Directory.SetCurrentDirectory(cwd); }
+
+			Assert.Equal(new[] { "t00.tre", "t50.tre", "tcon.tre" }, Array.ConvertAll(Directory.GetFiles(trees), Path.GetFileName).OrderedCopy());
+			Assert.Equal(2, new PestReader(Path.Combine(trees, "t50.tre"), null, TreeType.Xread, false).GetTestClades().Length);
+			string output = Path.Combine(dir, "out.txt");
+			new PestController().ProcessClades(Path.Combine(trees, "tcon.tre"), trees, output, "*.tre", TreeType.Xread, OutputDataType.Matches, false);
+			string[] summary = File.ReadAllLines(output);
+			Assert.Equal(4, summary.Length);
+			// The consensus (A ((B C) (D E))) has 4 opening parentheses: the scale factor is 1.
+			Assert.Equal("00\t3\t300", summary[3]);
+			Assert.StartsWith("50\t", summary[2]);
+		}
+
+		[Fact]
+		public void BatchStepsEveryIntervalBelowAHundredWithPaddedNames()
+		{
+			string batch = Batch("amb=", 30, 1, false, false);
+			Assert.Equal(new[] { "30", "60", "90" }, Matches(batch, @"resample (\d+);"));
+			Assert.Equal(new[] { "t00.tre", "t30.tre", "t60.tre", "t90.tre" }, Matches(batch, @"ksv\* (t\d\d\.tre);"));
+			Assert.StartsWith("h*;\namb=;\nrseed0\nh 10000;\nmult*25;\nksv* t00.tre;\t\nksv/\ninters tcon.tre;\nsv/\nk0;\ncc [.;", batch);
+			Assert.EndsWith("\nz\n\n", batch);
+			Assert.Equal(new[] { "t05.tre" }, Matches(Batch("amb-", 5, 1, false, false), @"ksv\* (t05\.tre);"));
+			Assert.Equal(new[] { "50" }, Matches(Batch("amb-", 50, 1, false, false), @"resample (\d+);"));
+		}
+
+		[Fact]
+		public void OnlyTheFirstReplicateNamesAFileAndTheLastClosesIt()
+		{
+			string[] lines = Batch("amb=", 50, 3, false, false).Split('\n');
+			Assert.Equal("resample 50; h10000; mult*25; ksv* t50.tre;\t k0; cc [.;", lines[11]);
+			Assert.Equal("resample 50; h10000; mult*25; ksv* \tk0; cc [.;", lines[12]);
+			Assert.Equal("resample 50; h10000; mult*25; ksv* ksv/; k0; cc [.;", lines[13]);
+		}
+
+		[Fact]
+		public void TreesToKeepAndBranchSwappingAddTheirCommands()
+		{
+			string batch = Batch("amb=", 50, 1, true, true);
+			Assert.Contains("\nh/7;\nmult*25;\nmax*;\nksv* t00.tre;", batch);
+			Assert.Contains("resample 50; h10000; h/7; mult*25; max*; ksv* t50.tre;", batch);
+			Assert.DoesNotContain("h/", Batch("amb=", 50, 1, false, true));
+			Assert.DoesNotContain("max*", Batch("amb=", 50, 1, true, false));
+		}
+
+		[Fact]
+		public void WindowPassesTheChosenAmbiguityOption()
+		{
+			string dir = CongruenceTests.NewDir();
+			using (Lorsavel.Pest.PestGUI gui = new Lorsavel.Pest.PestGUI())
+			{
+				Type type = typeof(Lorsavel.Pest.PestGUI);
+				Func<string, object> field = name => type.GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(gui);
+				((System.Windows.Forms.TextBox)field("txtNonaTrees")).Text = dir;
+				((System.Windows.Forms.TextBox)field("txtInterval")).Text = "50";
+				((System.Windows.Forms.RadioButton)field("rbAmbMinus")).Checked = true;
+				Assert.True((bool)type.GetMethod("writeBatchFile", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(gui, null));
+			}
+			Assert.StartsWith("h*;\namb-;\n", File.ReadAllText(Path.Combine(dir, "tmp.bat")));
+		}
+
+		[Fact]
+		public void IntervalOfZeroIsReportedAsFailure()
+		{
+			Assert.False(NonaBatchWriter.WriteNonaBatchFile("amb=", "t", 0, 1, false, 0, 1, false, Path.Combine(CongruenceTests.NewDir(), "b.bat")));
+		}
+
+		static string[] Matches(string text, string pattern)
+		{
+			MatchCollection found = Regex.Matches(text, pattern);
+			string[] result = new string[found.Count];
+			for (int i = 0; i < found.Count; i++)
+				result[i] = found[i].Groups[1].Value;
+			return result;
+		}
+	}
+
+	static class ArrayExtensions
+	{
+		public static string[] OrderedCopy(this string[] items)
+		{
+			string[] copy = (string[])items.Clone();
+			Array.Sort(copy, StringComparer.Ordinal);
+			return copy;
+		}
+	}
+}

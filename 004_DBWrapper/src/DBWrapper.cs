@@ -70,28 +70,44 @@ namespace DBWrapper
 			}
 		}
 
-		private ADODB.Recordset GetRecordSet (string sql)
+		private ADODB.Recordset GetRecordSet (string sql, object[] values)
 		{
 				
 			ADODB._Recordset a = new ADODB.RecordsetClass();
-			// The read-only recordset is copied into the DataSet by Fill. Nothing written to the
-			// resulting table goes back to the database.
-			a.Open(sql,conn, ADODB.CursorTypeEnum.adOpenDynamic ,ADODB.LockTypeEnum.adLockReadOnly,1 );
+			// The read-only recordset is copied into the DataSet by FillTable. Nothing written to
+			// the resulting table goes back to the database.
+			if (values.Length == 0)
+				a.Open(sql,conn, ADODB.CursorTypeEnum.adOpenDynamic ,ADODB.LockTypeEnum.adLockReadOnly,1 );
+			else
+				a.Open(NewCommand(sql, values), Type.Missing, ADODB.CursorTypeEnum.adOpenDynamic, ADODB.LockTypeEnum.adLockReadOnly, -1);
 			return (Recordset) a;
 
 		}
 
 		/// <summary>
-		/// Errors are written to the console and reported as false. Nothing is thrown to the
-		/// caller.
+		/// A command whose '?' marks take the values, in order.
 		/// </summary>
-		public bool LoadTable(string sql, string tableName)
+		private ADODB.Command NewCommand(string sql, object[] values)
+		{
+			ADODB.Command cmd = new ADODB.Command();
+			cmd.ActiveConnection = conn;
+			cmd.CommandText = sql;
+			foreach (object value in values)
+				cmd.Parameters.Append(cmd.CreateParameter("", ADODB.DataTypeEnum.adVariant, ADODB.ParameterDirectionEnum.adParamInput, 0, value));
+			return cmd;
+		}
+
+		/// <summary>
+		/// Errors are written to the console and reported as false. Nothing is thrown to the
+		/// caller. Values given go to the query's '?' marks, in order.
+		/// </summary>
+		public bool LoadTable(string sql, string tableName, params object[] values)
 		{
 				
 			bool returnStatus = false;
 			try 
 			{				
-				Recordset rs = GetRecordSet(sql);
+				Recordset rs = GetRecordSet(sql, values);
 				FillTable(rs, tableName);
 				returnStatus=true;
 			}
@@ -193,7 +209,7 @@ namespace DBWrapper
 			return returnStatus;		
 		}
 
-		public DataTable GetSQLTable(string sql)
+		public DataTable GetSQLTable(string sql, params object[] values)
 		{
 			DataTable dt = new DataTable();
 			try 
@@ -201,7 +217,7 @@ namespace DBWrapper
 			   // The SQL text itself is the cache key. Removing it first makes every call query
 			   // the database again instead of returning cached rows.
 			   ClearTable(sql);
-			   LoadTable (sql, sql);
+			   LoadTable (sql, sql, values);
 			   dt =  GetTable  (sql);				
 			}
 			catch (Exception ex)
@@ -213,18 +229,22 @@ namespace DBWrapper
 			return dt;
 		}
 
-		public DataView GetSQLView(string sql)
+		public DataView GetSQLView(string sql, params object[] values)
 		{
-			return new DataView(GetSQLTable(sql));
+			return new DataView(GetSQLTable(sql, values));
 		}
 
-		public void ExecuteSQL(string sql)
+		public void ExecuteSQL(string sql, params object[] values)
 		{
 			try 
 			{
 				conn.BeginTrans();
 				Object obj;
-				conn.Execute(sql,out obj,-1);
+				Object parameters = Type.Missing;
+				if (values.Length == 0)
+					conn.Execute(sql,out obj,-1);
+				else
+					NewCommand(sql, values).Execute(out obj, ref parameters, -1);
 				conn.CommitTrans();
 				conn.BeginTrans();
 				conn.CommitTrans();		

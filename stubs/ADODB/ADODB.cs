@@ -2,7 +2,8 @@
 // only. It has just the members that DBWrapper calls, and hands the work on to SQLite through
 // Mono.Data.Sqlite. The Data Source of the connection string names the database file: backslashes
 // become '/', and a drive letter stands for the folder that ADODB_ROOT names (default '/').
-// Jet's '&' concatenation and "SELECT TOP n" are turned into SQLite's '||' and "LIMIT n".
+// Jet's '&' concatenation and "SELECT TOP n" are turned into SQLite's '||' and "LIMIT n". A
+// Command passes the values of its Parameters to the '?' marks of its text, in order.
 namespace ADODB
 {
 	using System;
@@ -15,6 +16,10 @@ namespace ADODB
 	public enum CursorTypeEnum { adOpenUnspecified = -1, adOpenForwardOnly = 0, adOpenKeyset = 1, adOpenDynamic = 2, adOpenStatic = 3 }
 
 	public enum LockTypeEnum { adLockUnspecified = -1, adLockReadOnly = 1, adLockPessimistic = 2, adLockOptimistic = 3, adLockBatchOptimistic = 4 }
+
+	public enum DataTypeEnum { adVariant = 12 }
+
+	public enum ParameterDirectionEnum { adParamInput = 1 }
 
 	public class Connection
 	{
@@ -62,7 +67,7 @@ namespace ADODB
 		public Recordset Execute(string CommandText, out object RecordsAffected, int Options)
 		{
 			RecordsetClass rs = new RecordsetClass();
-			rs.Read(this, CommandText);
+			rs.Read(this, CommandText, null);
 			RecordsAffected = rs.RecordsAffected;
 			return rs;
 		}
@@ -105,6 +110,46 @@ namespace ADODB
 			if (top.Success)
 				result = "SELECT " + result.Substring(top.Length).TrimEnd().TrimEnd(';') + " LIMIT " + top.Groups[1].Value;
 			return result;
+		}
+	}
+
+	/// <summary>
+	/// A query whose '?' marks take the values of its Parameters, in order.
+	/// </summary>
+	public class Command
+	{
+		public Connection ActiveConnection { get; set; }
+
+		public string CommandText { get; set; }
+
+		public Parameters Parameters { get; } = new Parameters();
+
+		public Parameter CreateParameter(string Name, DataTypeEnum Type, ParameterDirectionEnum Direction, int Size, object Value)
+		{
+			return new Parameter { Value = Value };
+		}
+
+		public Recordset Execute(out object RecordsAffected, ref object Parameters, int Options)
+		{
+			RecordsetClass rs = new RecordsetClass();
+			rs.Read(ActiveConnection, CommandText, this.Parameters.List);
+			RecordsAffected = rs.RecordsAffected;
+			return rs;
+		}
+	}
+
+	public class Parameter
+	{
+		public object Value { get; set; }
+	}
+
+	public class Parameters
+	{
+		internal List<Parameter> List = new List<Parameter>();
+
+		public void Append(object Object)
+		{
+			List.Add((Parameter)Object);
 		}
 	}
 
@@ -163,14 +208,31 @@ namespace ADODB
 		private int position;
 		internal int RecordsAffected;
 
+		/// <summary>
+		/// The source is SQL text on the given connection, or a Command with its own.
+		/// </summary>
 		public void Open(object Source, object ActiveConnection, CursorTypeEnum CursorType, LockTypeEnum LockType, int Options)
 		{
-			Read((Connection)ActiveConnection, (string)Source);
+			Command command = Source as Command;
+			if (command != null)
+				Read(command.ActiveConnection, command.CommandText, command.Parameters.List);
+			else
+				Read((Connection)ActiveConnection, (string)Source, null);
 		}
 
-		internal void Read(Connection conn, string sql)
+		internal void Read(Connection conn, string sql, List<Parameter> parameters)
 		{
 			using (SqliteCommand cmd = new SqliteCommand(Connection.ToSqlite(sql), conn.Sqlite, conn.Transaction))
+			{
+				if (parameters != null)
+					foreach (Parameter parameter in parameters)
+						cmd.Parameters.Add(new SqliteParameter { Value = parameter.Value ?? DBNull.Value });
+				Fill(cmd);
+			}
+		}
+
+		private void Fill(SqliteCommand cmd)
+		{
 			using (SqliteDataReader reader = cmd.ExecuteReader())
 			{
 				for (int i = 0; i < reader.FieldCount; i++)

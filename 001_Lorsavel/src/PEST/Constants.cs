@@ -46,11 +46,8 @@ namespace PEST
 
 		public static string GetAppPath() 
 		{
-			string path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
-
-			// CodeBase is a file URI, so the text up to and including the first backslash is
-			// dropped to leave a plain folder path.
-			path = path.Substring(path.IndexOf(@"\") + 1);
+			// CodeBase is a file URI; its local path is the program file, in the program's folder.
+			string path = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
 
 			return path;
 		}
@@ -254,6 +251,22 @@ namespace PEST
 			else str = "th";
 			str = string.Format("{0}{1}", x, str);
 			return str;
+		}
+
+		/// <summary>
+		/// The comparison that follows compID in a query, its value going to the '?': "0" selects
+		/// every competition, a number that competition, any other text none.
+		/// </summary>
+		public static string CompFilter(string comp, out int compID)
+		{
+			if (comp.Equals("0"))
+			{
+				compID = 0;
+				return ">= ?";
+			}
+			if (!int.TryParse(comp, out compID))
+				compID = -1;
+			return "= ?";
 		}
 
 		public static void OpenTeamStats(string teamName, string comp)

@@ -86,10 +86,10 @@ namespace PEST
                 {
                     switch (gsID)
                     {
-                        case (int)Types.SCORE.TYPE.SH_EXTENDED:
+                        case (int)Constants.StageTypes.ET:
                             final = "(e)";
                             break;
-                        case (int)Types.SCORE.TYPE.SH_SHOOTOUT:
+                        case (int)Constants.StageTypes.PK:
                             final = "(p)";
                             break;
                     }

@@ -77,6 +77,7 @@ namespace PEST
 		#endregion
 
 		private System.Windows.Forms.Button btnEditPlayer;
+		private System.Windows.Forms.Button btnStatsUser;
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>
@@ -138,6 +139,7 @@ namespace PEST
 			this.lblRecentScore = new System.Windows.Forms.Label();
 			this.btnHTML = new System.Windows.Forms.Button();
 			this.btnEditPlayer = new System.Windows.Forms.Button();
+			this.btnStatsUser = new System.Windows.Forms.Button();
 			this.m_tabpageSettings = new System.Windows.Forms.TabPage();
 			this.m_grpType = new System.Windows.Forms.GroupBox();
 			this.m_rbTournament = new System.Windows.Forms.RadioButton();
@@ -284,6 +286,7 @@ namespace PEST
 			this.m_tabpageComp.Controls.Add(this.groupBox1);
 			this.m_tabpageComp.Controls.Add(this.btnHTML);
 			this.m_tabpageComp.Controls.Add(this.btnEditPlayer);
+			this.m_tabpageComp.Controls.Add(this.btnStatsUser);
 			this.m_tabpageComp.Location = new System.Drawing.Point(4, 22);
 			this.m_tabpageComp.Name = "m_tabpageComp";
 			this.m_tabpageComp.Size = new System.Drawing.Size(472, 278);
@@ -294,9 +297,9 @@ namespace PEST
 			// 
 			this.btnLog.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
 			this.btnLog.ForeColor = System.Drawing.Color.Navy;
-			this.btnLog.Location = new System.Drawing.Point(280, 232);
+			this.btnLog.Location = new System.Drawing.Point(376, 232);
 			this.btnLog.Name = "btnLog";
-			this.btnLog.Size = new System.Drawing.Size(184, 32);
+			this.btnLog.Size = new System.Drawing.Size(88, 32);
 			this.btnLog.TabIndex = 11;
 			this.btnLog.Text = "Game Log";
 			this.btnLog.Click += new System.EventHandler(this.btnLog_Click);
@@ -418,6 +421,17 @@ namespace PEST
 			this.btnEditPlayer.TabIndex = 6;
 			this.btnEditPlayer.Text = "Player Editor";
 			this.btnEditPlayer.Click += new System.EventHandler(this.btnEditPlayer_Click);
+			// 
+			// btnStatsUser
+			// 
+			this.btnStatsUser.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.btnStatsUser.ForeColor = System.Drawing.Color.Navy;
+			this.btnStatsUser.Location = new System.Drawing.Point(280, 232);
+			this.btnStatsUser.Name = "btnStatsUser";
+			this.btnStatsUser.Size = new System.Drawing.Size(88, 32);
+			this.btnStatsUser.TabIndex = 12;
+			this.btnStatsUser.Text = "Manager Stats";
+			this.btnStatsUser.Click += new System.EventHandler(this.btnStatsUser_Click);
 			// 
 			// m_tabpageSettings
 			// 
@@ -870,8 +884,8 @@ namespace PEST
 				switch (iStatus)
 				{
 					// Any other status leaves the marker empty.
-					case (int)Enums.GameStatus.Extra: { sStatus = "(e)"; break; }
-					case (int)Enums.GameStatus.Penalties: { sStatus = "(p)"; break; }
+					case (int)Constants.StageTypes.ET: { sStatus = "(e)"; break; }
+					case (int)Constants.StageTypes.PK: { sStatus = "(p)"; break; }
 				}
 
 				int x = Convert.ToInt16(dvStats[i]["GoalsF"]);
@@ -962,7 +976,7 @@ namespace PEST
 						"'" + sTitle.Replace("'", "''") + "'," + iType);
 					Constants.PESTDB.ExecuteSQL(sSQL);
 
-					sSQL = string.Format("INSERT INTO Setting ({0}) VALUES ({1})",
+					sSQL = string.Format("INSERT INTO SETTINGS ({0}) VALUES ({1})",
 						"PointsWin, PointsDraw, BansYC, BansRC, InjuryMinor, InjurySevere",
 						Convert.ToInt16(m_txtWins.Text.Trim()) + ", " + Convert.ToInt16(m_txtDraws.Text.Trim()) + ", " 
 						+ Convert.ToInt16(m_txtYC.Text.Trim()) + ", " + Convert.ToInt16(m_txtRC.Text.Trim()) + ", " 
@@ -983,6 +997,10 @@ namespace PEST
 						Convert.ToInt16(m_txtInjuryM.Text.Trim()), Convert.ToInt16(m_txtInjuryS.Text.Trim()), m_sCompID);
 					Constants.PESTDB.ExecuteSQL(sSQL);
 				}
+
+				// The cached settings are read again, so GetSettings gives what was just saved.
+				Constants.PESTDB.ClearTable(Constants.tblSettings);
+				Constants.PESTDB.LoadTable("SELECT * FROM SETTINGS", Constants.tblSettings);
 
 				// Re-enabling the group ends add mode, and Reload(-1) refreshes the list with the
 				// new or renamed competition.

@@ -6,7 +6,6 @@ using System.Data;
 using SourceGrid2;
 using SourceGrid2.Cells.Real;
 using SourceGrid2.VisualModels;
-using SourceGrid2.DataModels;
 
 namespace PEST
 {
@@ -1087,7 +1086,8 @@ namespace PEST
             {
                 teamName = teamName.Substring(0, aIndex-1).Trim();
             }
-            Constants.OpenTeamStats(teamName, m_compID);
+            // m_compID holds the comparison (">=0", "=5"); team statistics take the id ("0", "5").
+            Constants.OpenTeamStats(teamName, m_compID.TrimStart('>', '='));
 		} 
 
         private void gridRoster_DoubleClick(object sender, System.EventArgs e)

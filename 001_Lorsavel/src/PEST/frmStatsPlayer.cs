@@ -1,0 +1,321 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace PEST
+{
+	/// <summary>
+	/// A competition's top scorers, yellow cards and red cards ("0" for all competitions), ranked
+	/// as frmStatsUser ranks them. A double-click on a player opens the player's profile.
+	/// </summary>
+	public class frmStatsPlayer : System.Windows.Forms.Form
+	{
+		private string m_sCompID;
+		private ArrayList pIDsG = new ArrayList();
+		private ArrayList pIDsYC = new ArrayList();
+		private ArrayList pIDsRC = new ArrayList();
+
+		private System.Windows.Forms.GroupBox groupBox1;
+		private RankListBox lstRankG;
+		private RankListBox lstPlayerG;
+		private RankListBox lstTeamG;
+		private RankListBox lstCountG;
+		private System.Windows.Forms.Label lblHeadG;
+		private System.Windows.Forms.GroupBox groupBox2;
+		private RankListBox lstRankYC;
+		private RankListBox lstPlayerYC;
+		private RankListBox lstTeamYC;
+		private RankListBox lstCountYC;
+		private System.Windows.Forms.Label lblHeadYC;
+		private System.Windows.Forms.GroupBox groupBox3;
+		private RankListBox lstRankRC;
+		private RankListBox lstPlayerRC;
+		private RankListBox lstTeamRC;
+		private RankListBox lstCountRC;
+		private System.Windows.Forms.Label lblHeadRC;
+
+		public frmStatsPlayer(string compID)
+		{
+			InitializeComponent();
+			m_sCompID = compID;
+		}
+
+		#region Windows Form Designer generated code
+		private void InitializeComponent()
+		{
+			this.groupBox1 = new System.Windows.Forms.GroupBox();
+			this.lstRankG = new PEST.RankListBox();
+			this.lstPlayerG = new PEST.RankListBox();
+			this.lstTeamG = new PEST.RankListBox();
+			this.lstCountG = new PEST.RankListBox();
+			this.lblHeadG = new System.Windows.Forms.Label();
+			this.groupBox2 = new System.Windows.Forms.GroupBox();
+			this.lstRankYC = new PEST.RankListBox();
+			this.lstPlayerYC = new PEST.RankListBox();
+			this.lstTeamYC = new PEST.RankListBox();
+			this.lstCountYC = new PEST.RankListBox();
+			this.lblHeadYC = new System.Windows.Forms.Label();
+			this.groupBox3 = new System.Windows.Forms.GroupBox();
+			this.lstRankRC = new PEST.RankListBox();
+			this.lstPlayerRC = new PEST.RankListBox();
+			this.lstTeamRC = new PEST.RankListBox();
+			this.lstCountRC = new PEST.RankListBox();
+			this.lblHeadRC = new System.Windows.Forms.Label();
+			this.SuspendLayout();
+			// 
+			// lstRankG
+			// 
+			this.lstRankG.BackColor = System.Drawing.Color.Black;
+			this.lstRankG.Font = new System.Drawing.Font("Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.lstRankG.ForeColor = System.Drawing.Color.OrangeRed;
+			this.lstRankG.ItemHeight = 14;
+			this.lstRankG.Location = new System.Drawing.Point(8, 36);
+			this.lstRankG.Name = "lstRankG";
+			this.lstRankG.Size = new System.Drawing.Size(32, 172);
+			// 
+			// lstPlayerG
+			// 
+			this.lstPlayerG.BackColor = System.Drawing.Color.Black;
+			this.lstPlayerG.Font = new System.Drawing.Font("Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.lstPlayerG.ForeColor = System.Drawing.Color.OrangeRed;
+			this.lstPlayerG.ItemHeight = 14;
+			this.lstPlayerG.Location = new System.Drawing.Point(40, 36);
+			this.lstPlayerG.Name = "lstPlayerG";
+			this.lstPlayerG.Size = new System.Drawing.Size(136, 172);
+			this.lstPlayerG.Cursor = System.Windows.Forms.Cursors.Hand;
+			this.lstPlayerG.DoubleClick += new System.EventHandler(this.lstPlayer_DoubleClick);
+			// 
+			// lstTeamG
+			// 
+			this.lstTeamG.BackColor = System.Drawing.Color.Black;
+			this.lstTeamG.Font = new System.Drawing.Font("Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.lstTeamG.ForeColor = System.Drawing.Color.OrangeRed;
+			this.lstTeamG.ItemHeight = 14;
+			this.lstTeamG.Location = new System.Drawing.Point(176, 36);
+			this.lstTeamG.Name = "lstTeamG";
+			this.lstTeamG.Size = new System.Drawing.Size(128, 172);
+			// 
+			// lstCountG
+			// 
+			this.lstCountG.BackColor = System.Drawing.Color.Black;
+			this.lstCountG.Font = new System.Drawing.Font("Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.lstCountG.ForeColor = System.Drawing.Color.OrangeRed;
+			this.lstCountG.ItemHeight = 14;
+			this.lstCountG.Location = new System.Drawing.Point(304, 36);
+			this.lstCountG.Name = "lstCountG";
+			this.lstCountG.Size = new System.Drawing.Size(44, 172);
+			// 
+			// lblHeadG
+			// 
+			this.lblHeadG.Location = new System.Drawing.Point(8, 16);
+			this.lblHeadG.Name = "lblHeadG";
+			this.lblHeadG.Size = new System.Drawing.Size(340, 18);
+			this.lblHeadG.Text = "Rank   Player                     Team                    Goals";
+			// 
+			// groupBox1
+			// 
+			this.groupBox1.Controls.Add(this.lstRankG);
+			this.groupBox1.Controls.Add(this.lstPlayerG);
+			this.groupBox1.Controls.Add(this.lstTeamG);
+			this.groupBox1.Controls.Add(this.lstCountG);
+			this.groupBox1.Controls.Add(this.lblHeadG);
+			this.groupBox1.ForeColor = System.Drawing.Color.Ivory;
+			this.groupBox1.Location = new System.Drawing.Point(12, 8);
+			this.groupBox1.Name = "groupBox1";
+			this.groupBox1.Size = new System.Drawing.Size(360, 216);
+			this.groupBox1.TabStop = false;
+			this.groupBox1.Text = "Top Scorers";
+			// 
+			// lstRankYC
+			// 
+			this.lstRankYC.BackColor = System.Drawing.Color.Black;
+			this.lstRankYC.Font = new System.Drawing.Font("Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.lstRankYC.ForeColor = System.Drawing.Color.OrangeRed;
+			this.lstRankYC.ItemHeight = 14;
+			this.lstRankYC.Location = new System.Drawing.Point(8, 36);
+			this.lstRankYC.Name = "lstRankYC";
+			this.lstRankYC.Size = new System.Drawing.Size(32, 172);
+			// 
+			// lstPlayerYC
+			// 
+			this.lstPlayerYC.BackColor = System.Drawing.Color.Black;
+			this.lstPlayerYC.Font = new System.Drawing.Font("Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.lstPlayerYC.ForeColor = System.Drawing.Color.OrangeRed;
+			this.lstPlayerYC.ItemHeight = 14;
+			this.lstPlayerYC.Location = new System.Drawing.Point(40, 36);
+			this.lstPlayerYC.Name = "lstPlayerYC";
+			this.lstPlayerYC.Size = new System.Drawing.Size(136, 172);
+			this.lstPlayerYC.Cursor = System.Windows.Forms.Cursors.Hand;
+			this.lstPlayerYC.DoubleClick += new System.EventHandler(this.lstPlayer_DoubleClick);
+			// 
+			// lstTeamYC
+			// 
+			this.lstTeamYC.BackColor = System.Drawing.Color.Black;
+			this.lstTeamYC.Font = new System.Drawing.Font("Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.lstTeamYC.ForeColor = System.Drawing.Color.OrangeRed;
+			this.lstTeamYC.ItemHeight = 14;
+			this.lstTeamYC.Location = new System.Drawing.Point(176, 36);
+			this.lstTeamYC.Name = "lstTeamYC";
+			this.lstTeamYC.Size = new System.Drawing.Size(128, 172);
+			// 
+			// lstCountYC
+			// 
+			this.lstCountYC.BackColor = System.Drawing.Color.Black;
+			this.lstCountYC.Font = new System.Drawing.Font("Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.lstCountYC.ForeColor = System.Drawing.Color.OrangeRed;
+			this.lstCountYC.ItemHeight = 14;
+			this.lstCountYC.Location = new System.Drawing.Point(304, 36);
+			this.lstCountYC.Name = "lstCountYC";
+			this.lstCountYC.Size = new System.Drawing.Size(44, 172);
+			// 
+			// lblHeadYC
+			// 
+			this.lblHeadYC.Location = new System.Drawing.Point(8, 16);
+			this.lblHeadYC.Name = "lblHeadYC";
+			this.lblHeadYC.Size = new System.Drawing.Size(340, 18);
+			this.lblHeadYC.Text = "Rank   Player                     Team                    YC";
+			// 
+			// groupBox2
+			// 
+			this.groupBox2.Controls.Add(this.lstRankYC);
+			this.groupBox2.Controls.Add(this.lstPlayerYC);
+			this.groupBox2.Controls.Add(this.lstTeamYC);
+			this.groupBox2.Controls.Add(this.lstCountYC);
+			this.groupBox2.Controls.Add(this.lblHeadYC);
+			this.groupBox2.ForeColor = System.Drawing.Color.Ivory;
+			this.groupBox2.Location = new System.Drawing.Point(12, 232);
+			this.groupBox2.Name = "groupBox2";
+			this.groupBox2.Size = new System.Drawing.Size(360, 216);
+			this.groupBox2.TabStop = false;
+			this.groupBox2.Text = "Yellow Cards";
+			// 
+			// lstRankRC
+			// 
+			this.lstRankRC.BackColor = System.Drawing.Color.Black;
+			this.lstRankRC.Font = new System.Drawing.Font("Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.lstRankRC.ForeColor = System.Drawing.Color.OrangeRed;
+			this.lstRankRC.ItemHeight = 14;
+			this.lstRankRC.Location = new System.Drawing.Point(8, 36);
+			this.lstRankRC.Name = "lstRankRC";
+			this.lstRankRC.Size = new System.Drawing.Size(32, 172);
+			// 
+			// lstPlayerRC
+			// 
+			this.lstPlayerRC.BackColor = System.Drawing.Color.Black;
+			this.lstPlayerRC.Font = new System.Drawing.Font("Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.lstPlayerRC.ForeColor = System.Drawing.Color.OrangeRed;
+			this.lstPlayerRC.ItemHeight = 14;
+			this.lstPlayerRC.Location = new System.Drawing.Point(40, 36);
+			this.lstPlayerRC.Name = "lstPlayerRC";
+			this.lstPlayerRC.Size = new System.Drawing.Size(136, 172);
+			this.lstPlayerRC.Cursor = System.Windows.Forms.Cursors.Hand;
+			this.lstPlayerRC.DoubleClick += new System.EventHandler(this.lstPlayer_DoubleClick);
+			// 
+			// lstTeamRC
+			// 
+			this.lstTeamRC.BackColor = System.Drawing.Color.Black;
+			this.lstTeamRC.Font = new System.Drawing.Font("Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.lstTeamRC.ForeColor = System.Drawing.Color.OrangeRed;
+			this.lstTeamRC.ItemHeight = 14;
+			this.lstTeamRC.Location = new System.Drawing.Point(176, 36);
+			this.lstTeamRC.Name = "lstTeamRC";
+			this.lstTeamRC.Size = new System.Drawing.Size(128, 172);
+			// 
+			// lstCountRC
+			// 
+			this.lstCountRC.BackColor = System.Drawing.Color.Black;
+			this.lstCountRC.Font = new System.Drawing.Font("Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.lstCountRC.ForeColor = System.Drawing.Color.OrangeRed;
+			this.lstCountRC.ItemHeight = 14;
+			this.lstCountRC.Location = new System.Drawing.Point(304, 36);
+			this.lstCountRC.Name = "lstCountRC";
+			this.lstCountRC.Size = new System.Drawing.Size(44, 172);
+			// 
+			// lblHeadRC
+			// 
+			this.lblHeadRC.Location = new System.Drawing.Point(8, 16);
+			this.lblHeadRC.Name = "lblHeadRC";
+			this.lblHeadRC.Size = new System.Drawing.Size(340, 18);
+			this.lblHeadRC.Text = "Rank   Player                     Team                    RC";
+			// 
+			// groupBox3
+			// 
+			this.groupBox3.Controls.Add(this.lstRankRC);
+			this.groupBox3.Controls.Add(this.lstPlayerRC);
+			this.groupBox3.Controls.Add(this.lstTeamRC);
+			this.groupBox3.Controls.Add(this.lstCountRC);
+			this.groupBox3.Controls.Add(this.lblHeadRC);
+			this.groupBox3.ForeColor = System.Drawing.Color.Ivory;
+			this.groupBox3.Location = new System.Drawing.Point(12, 456);
+			this.groupBox3.Name = "groupBox3";
+			this.groupBox3.Size = new System.Drawing.Size(360, 216);
+			this.groupBox3.TabStop = false;
+			this.groupBox3.Text = "Red Cards";
+			// 
+			// frmStatsPlayer
+			// 
+			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
+			this.BackColor = System.Drawing.Color.ForestGreen;
+			this.ClientSize = new System.Drawing.Size(384, 684);
+			this.Controls.Add(this.groupBox1);
+			this.Controls.Add(this.groupBox2);
+			this.Controls.Add(this.groupBox3);
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Fixed3D;
+			this.MaximizeBox = false;
+			this.Name = "frmStatsPlayer";
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+			this.Text = "PEST: Player Statistics";
+			this.Load += new System.EventHandler(this.frmStatsPlayer_Load);
+			this.ResumeLayout(false);
+		}
+		#endregion
+
+		private void frmStatsPlayer_Load(object sender, System.EventArgs e)
+		{
+			int compID;
+			string comparison = Constants.CompFilter(m_sCompID, out compID);
+			string sql = "SELECT P.pID, FirstName, LastName, TeamName, COUNT(*) AS N FROM {0} X, Players P, Teams T " +
+				"WHERE X.pID = P.pID AND X.tID = T.tID AND X.compID " + comparison + "{1} " +
+				"GROUP BY P.pID, FirstName, LastName, TeamName ORDER BY N DESC, LastName";
+			FillRanking(string.Format(sql, "Goals", ""), compID, lstRankG, lstPlayerG, lstTeamG, lstCountG, pIDsG);
+			FillRanking(string.Format(sql, "Bookings", " AND IsRedCard = FALSE"), compID, lstRankYC, lstPlayerYC, lstTeamYC, lstCountYC, pIDsYC);
+			FillRanking(string.Format(sql, "Bookings", " AND IsRedCard = TRUE"), compID, lstRankRC, lstPlayerRC, lstTeamRC, lstCountRC, pIDsRC);
+		}
+
+		/// <summary>
+		/// A count already in the list shares the previous rank; a new count takes the position it
+		/// will occupy: 9, 9, 6 rank 1, 1, 3.
+		/// </summary>
+		private void FillRanking(string sql, int compID, RankListBox lstRank, RankListBox lstPlayer, RankListBox lstTeam, RankListBox lstCount, ArrayList pIDs)
+		{
+			DataView dv = Constants.PESTDB.GetSQLView(sql, compID);
+			int rank = 0;
+			for (int i = 0; i < dv.Count; i++)
+			{
+				string csPlayer = dv[i]["LastName"].ToString();
+				string csPFirst = dv[i]["FirstName"].ToString().Trim();
+				if (!csPFirst.Equals(""))
+					csPlayer = csPFirst[0] + ". " + csPlayer;
+				string count = " " + dv[i]["N"].ToString();
+				if (!lstCount.Items.Contains(count))
+					rank = lstCount.Items.Count + 1;
+				lstRank.Items.Add(" " + rank);
+				lstPlayer.Items.Add(csPlayer);
+				lstTeam.Items.Add(dv[i]["TeamName"].ToString());
+				lstCount.Items.Add(count);
+				pIDs.Add(Convert.ToInt32(dv[i]["pID"]));
+			}
+			Constants.PESTDB.ClearTable(sql);
+		}
+
+		private void lstPlayer_DoubleClick(object sender, System.EventArgs e)
+		{
+			RankListBox lst = (RankListBox)sender;
+			ArrayList pIDs = lst == lstPlayerG ? pIDsG : (lst == lstPlayerYC ? pIDsYC : pIDsRC);
+			if (lst.SelectedIndex >= 0 && lst.SelectedIndex < pIDs.Count)
+				Constants.OpenPlayerProfile((int)pIDs[lst.SelectedIndex]);
+		}
+	}
+}

@@ -76,8 +76,17 @@ namespace PEST
                 int gsID = Convert.ToInt16(s_list[i]["gsID"]);
                 int win = Convert.ToInt16(s_list[i]["Win"]);
 
-                colorBG = Convert.ToInt32(s_list[i]["colorB"]);
-                colorFG = Convert.ToInt32(s_list[i]["colorF"]);
+                // Teams with no stored colour fall back to fixed background and foreground values.
+                if (s_list[i]["colorB"] is System.DBNull)
+                {
+                    colorBG = 2.55255255e8;
+                    colorFG = 0.0;
+                }
+                else
+                {
+                    colorBG = Convert.ToInt32(s_list[i]["colorB"]);
+                    colorFG = Convert.ToInt32(s_list[i]["colorF"]);
+                }
 
                 String final = " ";
                 // The extra-time or penalty mark goes only on the winner's score, so the loser's
@@ -162,14 +171,12 @@ namespace PEST
                 // Teams level on points share the rank of the first of them, and the next distinct
                 // total jumps to its row position. Example: points 9, 9, 6 give ranks 1, 1, 3.
                 // Ties are judged on points alone, while the query orders by wins, draws, losses
-                // and goals.
-                if (points != previousPoints)
+                // and goals. The first row is ranked 1 even with no points.
+                if (points != previousPoints || i == 0)
                     divisionPoints = i + 1;
                 previousPoints = points;
 
-                // Teams with no stored colour fall back to fixed background and foreground values;
-                // the latest scores table has no such check and converts the colour columns
-                // directly.
+                // Teams with no stored colour fall back to fixed background and foreground values.
                 if (s_list[i]["colorB"] is System.DBNull)
                 {
                     colorBG = 2.55255255e8;

@@ -900,8 +900,9 @@ namespace PEST
 				string sPct = Constants.PercenttoString(PCT);
             // Rows arrive sorted by wins, draws and losses, and the rank changes only when the
             // points change, so equal points share a rank and the next different total takes its
-            // row position: 10, 10, 7 points rank 1, 1, 3.
-            if(iPoints != prevPtsRank)
+            // row position: 10, 10, 7 points rank 1, 1, 3. The first row is ranked 1 even with no
+            // points.
+            if(iPoints != prevPtsRank || tIndex == 0)
             {
                 rank = tIndex+1;
                 prevPtsRank = iPoints;
@@ -912,8 +913,9 @@ namespace PEST
                 gridRoster[tIndex+1, 1] = new SourceGrid2.Cells.Real.Cell(standings[tIndex][0], null, commonModel);
                 gridRoster[tIndex+1, 2] = new SourceGrid2.Cells.Real.Cell(standings[tIndex][1], null, commonModel);
                 gridRoster[tIndex+1, 3] = new SourceGrid2.Cells.Real.Cell(standings[tIndex][2], null, commonModel);
-                gridRoster[tIndex+1, 4] = new SourceGrid2.Cells.Real.Cell(standings[tIndex][3], null, commonModel);
-                gridRoster[tIndex+1, 5] = new SourceGrid2.Cells.Real.Cell(standings[tIndex][4], null, commonModel);
+                // The queries give L before D, while the header has D before L.
+                gridRoster[tIndex+1, 4] = new SourceGrid2.Cells.Real.Cell(standings[tIndex][4], null, commonModel);
+                gridRoster[tIndex+1, 5] = new SourceGrid2.Cells.Real.Cell(standings[tIndex][3], null, commonModel);
                 gridRoster[tIndex+1, 6] = new SourceGrid2.Cells.Real.Cell(standings[tIndex][5], null, commonModel);
                 gridRoster[tIndex+1, 7] = new SourceGrid2.Cells.Real.Cell(standings[tIndex][6], null, commonModel);
                 gridRoster[tIndex+1, 8] = new SourceGrid2.Cells.Real.Cell(iPoints, null, commonModel);

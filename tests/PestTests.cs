@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Drawing;
 using System.IO;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -267,6 +268,33 @@ namespace Tests
 			for (int i = 0; i < rows.Count; i++)
 				result[i] = rows[i].Groups[1].Value + " " + rows[i].Groups[2].Value + " " + rows[i].Groups[3].Value;
 			return result;
+		}
+
+		[Fact]
+		public void BracketListsUsersAndTakesAUserDroppedIntoAFirstRoundSlot()
+		{
+			Pest.Fresh();
+			using (frmRatings form = new frmRatings())
+			{
+				form.Show();
+				SourceGrid2.Grid users = Pest.Get<SourceGrid2.Grid>(form, "grid1");
+				SourceGrid2.Grid bracket = Pest.Get<SourceGrid2.Grid>(form, "grid2");
+				Assert.Equal(new[] { "Users", "ann", "bob" }, new[] { users[0, 0].DisplayText, users[1, 0].DisplayText, users[2, 0].DisplayText });
+				// 8 players: 8 first-round slots and 4 rounds of two columns.
+				Assert.Equal(new[] { 9, 8 }, new[] { bracket.RowsCount, bracket.ColumnsCount });
+				Assert.Equal("Round 4", bracket[0, 6].DisplayText);
+
+				// The third slot's middle, on the screen, as a drop reports it.
+				Point slot = bracket.PointToScreen(bracket.ScrollablePanel.PointPanelToGrid(new Point(5, bracket.Rows[0].Height * 3 + bracket.Rows[3].Height / 2)));
+				Pest.Call(form, "ScrollablePanel_DragDrop", bracket.ScrollablePanel, new DragEventArgs(new DataObject("bob"), 0, slot.X, slot.Y, DragDropEffects.Move, DragDropEffects.Move));
+				Assert.Equal("bob", bracket[3, 0].DisplayText);
+				Assert.Equal("", bracket[2, 0].DisplayText);
+
+				Pest.Get<TextBox>(form, "m_txtPlayers").Text = "5";
+				Assert.Equal(new[] { 9, 8 }, new[] { bracket.RowsCount, bracket.ColumnsCount });
+				Pest.Get<TextBox>(form, "m_txtPlayers").Text = "2";
+				Assert.Equal(new[] { 3, 4 }, new[] { bracket.RowsCount, bracket.ColumnsCount });
+			}
 		}
 
 		[Fact]

@@ -22,19 +22,28 @@ namespace PEST
 		private RankListBox lstPlayerG;
 		private RankListBox lstTeamG;
 		private RankListBox lstCountG;
-		private System.Windows.Forms.Label lblHeadG;
+		private System.Windows.Forms.Label lblHeadRankG;
+		private System.Windows.Forms.Label lblHeadPlayerG;
+		private System.Windows.Forms.Label lblHeadTeamG;
+		private System.Windows.Forms.Label lblHeadCountG;
 		private System.Windows.Forms.GroupBox groupBox2;
 		private RankListBox lstRankYC;
 		private RankListBox lstPlayerYC;
 		private RankListBox lstTeamYC;
 		private RankListBox lstCountYC;
-		private System.Windows.Forms.Label lblHeadYC;
+		private System.Windows.Forms.Label lblHeadRankYC;
+		private System.Windows.Forms.Label lblHeadPlayerYC;
+		private System.Windows.Forms.Label lblHeadTeamYC;
+		private System.Windows.Forms.Label lblHeadCountYC;
 		private System.Windows.Forms.GroupBox groupBox3;
 		private RankListBox lstRankRC;
 		private RankListBox lstPlayerRC;
 		private RankListBox lstTeamRC;
 		private RankListBox lstCountRC;
-		private System.Windows.Forms.Label lblHeadRC;
+		private System.Windows.Forms.Label lblHeadRankRC;
+		private System.Windows.Forms.Label lblHeadPlayerRC;
+		private System.Windows.Forms.Label lblHeadTeamRC;
+		private System.Windows.Forms.Label lblHeadCountRC;
 
 		public frmStatsPlayer(string compID)
 		{
@@ -50,19 +59,28 @@ namespace PEST
 			this.lstPlayerG = new PEST.RankListBox();
 			this.lstTeamG = new PEST.RankListBox();
 			this.lstCountG = new PEST.RankListBox();
-			this.lblHeadG = new System.Windows.Forms.Label();
+			this.lblHeadRankG = new System.Windows.Forms.Label();
+			this.lblHeadPlayerG = new System.Windows.Forms.Label();
+			this.lblHeadTeamG = new System.Windows.Forms.Label();
+			this.lblHeadCountG = new System.Windows.Forms.Label();
 			this.groupBox2 = new System.Windows.Forms.GroupBox();
 			this.lstRankYC = new PEST.RankListBox();
 			this.lstPlayerYC = new PEST.RankListBox();
 			this.lstTeamYC = new PEST.RankListBox();
 			this.lstCountYC = new PEST.RankListBox();
-			this.lblHeadYC = new System.Windows.Forms.Label();
+			this.lblHeadRankYC = new System.Windows.Forms.Label();
+			this.lblHeadPlayerYC = new System.Windows.Forms.Label();
+			this.lblHeadTeamYC = new System.Windows.Forms.Label();
+			this.lblHeadCountYC = new System.Windows.Forms.Label();
 			this.groupBox3 = new System.Windows.Forms.GroupBox();
 			this.lstRankRC = new PEST.RankListBox();
 			this.lstPlayerRC = new PEST.RankListBox();
 			this.lstTeamRC = new PEST.RankListBox();
 			this.lstCountRC = new PEST.RankListBox();
-			this.lblHeadRC = new System.Windows.Forms.Label();
+			this.lblHeadRankRC = new System.Windows.Forms.Label();
+			this.lblHeadPlayerRC = new System.Windows.Forms.Label();
+			this.lblHeadTeamRC = new System.Windows.Forms.Label();
+			this.lblHeadCountRC = new System.Windows.Forms.Label();
 			this.SuspendLayout();
 			// 
 			// lstRankG
@@ -107,12 +125,33 @@ namespace PEST
 			this.lstCountG.Name = "lstCountG";
 			this.lstCountG.Size = new System.Drawing.Size(44, 172);
 			// 
-			// lblHeadG
+			// lblHeadRankG
 			// 
-			this.lblHeadG.Location = new System.Drawing.Point(8, 16);
-			this.lblHeadG.Name = "lblHeadG";
-			this.lblHeadG.Size = new System.Drawing.Size(340, 18);
-			this.lblHeadG.Text = "Rank   Player                     Team                    Goals";
+			this.lblHeadRankG.Location = new System.Drawing.Point(8, 16);
+			this.lblHeadRankG.Name = "lblHeadRankG";
+			this.lblHeadRankG.Size = new System.Drawing.Size(32, 18);
+			this.lblHeadRankG.Text = "Rank";
+			// 
+			// lblHeadPlayerG
+			// 
+			this.lblHeadPlayerG.Location = new System.Drawing.Point(40, 16);
+			this.lblHeadPlayerG.Name = "lblHeadPlayerG";
+			this.lblHeadPlayerG.Size = new System.Drawing.Size(136, 18);
+			this.lblHeadPlayerG.Text = "Player";
+			// 
+			// lblHeadTeamG
+			// 
+			this.lblHeadTeamG.Location = new System.Drawing.Point(176, 16);
+			this.lblHeadTeamG.Name = "lblHeadTeamG";
+			this.lblHeadTeamG.Size = new System.Drawing.Size(128, 18);
+			this.lblHeadTeamG.Text = "Team";
+			// 
+			// lblHeadCountG
+			// 
+			this.lblHeadCountG.Location = new System.Drawing.Point(304, 16);
+			this.lblHeadCountG.Name = "lblHeadCountG";
+			this.lblHeadCountG.Size = new System.Drawing.Size(44, 18);
+			this.lblHeadCountG.Text = "Goals";
 			// 
 			// groupBox1
 			// 
@@ -120,7 +159,10 @@ namespace PEST
 			this.groupBox1.Controls.Add(this.lstPlayerG);
 			this.groupBox1.Controls.Add(this.lstTeamG);
 			this.groupBox1.Controls.Add(this.lstCountG);
-			this.groupBox1.Controls.Add(this.lblHeadG);
+			this.groupBox1.Controls.Add(this.lblHeadRankG);
+			this.groupBox1.Controls.Add(this.lblHeadPlayerG);
+			this.groupBox1.Controls.Add(this.lblHeadTeamG);
+			this.groupBox1.Controls.Add(this.lblHeadCountG);
 			this.groupBox1.ForeColor = System.Drawing.Color.Ivory;
 			this.groupBox1.Location = new System.Drawing.Point(12, 8);
 			this.groupBox1.Name = "groupBox1";
@@ -170,12 +212,33 @@ namespace PEST
 			this.lstCountYC.Name = "lstCountYC";
 			this.lstCountYC.Size = new System.Drawing.Size(44, 172);
 			// 
-			// lblHeadYC
+			// lblHeadRankYC
 			// 
-			this.lblHeadYC.Location = new System.Drawing.Point(8, 16);
-			this.lblHeadYC.Name = "lblHeadYC";
-			this.lblHeadYC.Size = new System.Drawing.Size(340, 18);
-			this.lblHeadYC.Text = "Rank   Player                     Team                    YC";
+			this.lblHeadRankYC.Location = new System.Drawing.Point(8, 16);
+			this.lblHeadRankYC.Name = "lblHeadRankYC";
+			this.lblHeadRankYC.Size = new System.Drawing.Size(32, 18);
+			this.lblHeadRankYC.Text = "Rank";
+			// 
+			// lblHeadPlayerYC
+			// 
+			this.lblHeadPlayerYC.Location = new System.Drawing.Point(40, 16);
+			this.lblHeadPlayerYC.Name = "lblHeadPlayerYC";
+			this.lblHeadPlayerYC.Size = new System.Drawing.Size(136, 18);
+			this.lblHeadPlayerYC.Text = "Player";
+			// 
+			// lblHeadTeamYC
+			// 
+			this.lblHeadTeamYC.Location = new System.Drawing.Point(176, 16);
+			this.lblHeadTeamYC.Name = "lblHeadTeamYC";
+			this.lblHeadTeamYC.Size = new System.Drawing.Size(128, 18);
+			this.lblHeadTeamYC.Text = "Team";
+			// 
+			// lblHeadCountYC
+			// 
+			this.lblHeadCountYC.Location = new System.Drawing.Point(304, 16);
+			this.lblHeadCountYC.Name = "lblHeadCountYC";
+			this.lblHeadCountYC.Size = new System.Drawing.Size(44, 18);
+			this.lblHeadCountYC.Text = "YC";
 			// 
 			// groupBox2
 			// 
@@ -183,7 +246,10 @@ namespace PEST
 			this.groupBox2.Controls.Add(this.lstPlayerYC);
 			this.groupBox2.Controls.Add(this.lstTeamYC);
 			this.groupBox2.Controls.Add(this.lstCountYC);
-			this.groupBox2.Controls.Add(this.lblHeadYC);
+			this.groupBox2.Controls.Add(this.lblHeadRankYC);
+			this.groupBox2.Controls.Add(this.lblHeadPlayerYC);
+			this.groupBox2.Controls.Add(this.lblHeadTeamYC);
+			this.groupBox2.Controls.Add(this.lblHeadCountYC);
 			this.groupBox2.ForeColor = System.Drawing.Color.Ivory;
 			this.groupBox2.Location = new System.Drawing.Point(12, 232);
 			this.groupBox2.Name = "groupBox2";
@@ -233,12 +299,33 @@ namespace PEST
 			this.lstCountRC.Name = "lstCountRC";
 			this.lstCountRC.Size = new System.Drawing.Size(44, 172);
 			// 
-			// lblHeadRC
+			// lblHeadRankRC
 			// 
-			this.lblHeadRC.Location = new System.Drawing.Point(8, 16);
-			this.lblHeadRC.Name = "lblHeadRC";
-			this.lblHeadRC.Size = new System.Drawing.Size(340, 18);
-			this.lblHeadRC.Text = "Rank   Player                     Team                    RC";
+			this.lblHeadRankRC.Location = new System.Drawing.Point(8, 16);
+			this.lblHeadRankRC.Name = "lblHeadRankRC";
+			this.lblHeadRankRC.Size = new System.Drawing.Size(32, 18);
+			this.lblHeadRankRC.Text = "Rank";
+			// 
+			// lblHeadPlayerRC
+			// 
+			this.lblHeadPlayerRC.Location = new System.Drawing.Point(40, 16);
+			this.lblHeadPlayerRC.Name = "lblHeadPlayerRC";
+			this.lblHeadPlayerRC.Size = new System.Drawing.Size(136, 18);
+			this.lblHeadPlayerRC.Text = "Player";
+			// 
+			// lblHeadTeamRC
+			// 
+			this.lblHeadTeamRC.Location = new System.Drawing.Point(176, 16);
+			this.lblHeadTeamRC.Name = "lblHeadTeamRC";
+			this.lblHeadTeamRC.Size = new System.Drawing.Size(128, 18);
+			this.lblHeadTeamRC.Text = "Team";
+			// 
+			// lblHeadCountRC
+			// 
+			this.lblHeadCountRC.Location = new System.Drawing.Point(304, 16);
+			this.lblHeadCountRC.Name = "lblHeadCountRC";
+			this.lblHeadCountRC.Size = new System.Drawing.Size(44, 18);
+			this.lblHeadCountRC.Text = "RC";
 			// 
 			// groupBox3
 			// 
@@ -246,7 +333,10 @@ namespace PEST
 			this.groupBox3.Controls.Add(this.lstPlayerRC);
 			this.groupBox3.Controls.Add(this.lstTeamRC);
 			this.groupBox3.Controls.Add(this.lstCountRC);
-			this.groupBox3.Controls.Add(this.lblHeadRC);
+			this.groupBox3.Controls.Add(this.lblHeadRankRC);
+			this.groupBox3.Controls.Add(this.lblHeadPlayerRC);
+			this.groupBox3.Controls.Add(this.lblHeadTeamRC);
+			this.groupBox3.Controls.Add(this.lblHeadCountRC);
 			this.groupBox3.ForeColor = System.Drawing.Color.Ivory;
 			this.groupBox3.Location = new System.Drawing.Point(12, 456);
 			this.groupBox3.Name = "groupBox3";

@@ -35,12 +35,16 @@ namespace PEST
 		private System.Windows.Forms.Label labelRC;
 		private System.Windows.Forms.Label lblRC;
 		private System.Windows.Forms.GroupBox groupBox1;
-		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.Label label1Rank;
+		private System.Windows.Forms.Label label1Player;
+		private System.Windows.Forms.Label label1Goals;
 		private RankListBox lstRank;
 		private RankListBox lstPlayer;
 		private RankListBox lstGoals;
 		private System.Windows.Forms.GroupBox groupBox2;
-		private System.Windows.Forms.Label label2;
+		private System.Windows.Forms.Label label2Date;
+		private System.Windows.Forms.Label label2Opponent;
+		private System.Windows.Forms.Label label2Score;
 		private RankListBox lstDate;
 		private RankListBox lstOpponent;
 		private RankListBox lstScore;
@@ -76,12 +80,16 @@ namespace PEST
 			this.labelRC = new System.Windows.Forms.Label();
 			this.lblRC = new System.Windows.Forms.Label();
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
-			this.label1 = new System.Windows.Forms.Label();
+			this.label1Rank = new System.Windows.Forms.Label();
+			this.label1Player = new System.Windows.Forms.Label();
+			this.label1Goals = new System.Windows.Forms.Label();
 			this.lstRank = new PEST.RankListBox();
 			this.lstPlayer = new PEST.RankListBox();
 			this.lstGoals = new PEST.RankListBox();
 			this.groupBox2 = new System.Windows.Forms.GroupBox();
-			this.label2 = new System.Windows.Forms.Label();
+			this.label2Date = new System.Windows.Forms.Label();
+			this.label2Opponent = new System.Windows.Forms.Label();
+			this.label2Score = new System.Windows.Forms.Label();
 			this.lstDate = new PEST.RankListBox();
 			this.lstOpponent = new PEST.RankListBox();
 			this.lstScore = new PEST.RankListBox();
@@ -242,12 +250,26 @@ namespace PEST
 			this.groupBox1.TabStop = false;
 			this.groupBox1.Text = "Record";
 			// 
-			// label1
+			// label1Rank
 			// 
-			this.label1.Location = new System.Drawing.Point(8, 16);
-			this.label1.Name = "label1";
-			this.label1.Size = new System.Drawing.Size(200, 18);
-			this.label1.Text = "Rank Player            Goals";
+			this.label1Rank.Location = new System.Drawing.Point(8, 16);
+			this.label1Rank.Name = "label1Rank";
+			this.label1Rank.Size = new System.Drawing.Size(32, 18);
+			this.label1Rank.Text = "Rank";
+			// 
+			// label1Player
+			// 
+			this.label1Player.Location = new System.Drawing.Point(40, 16);
+			this.label1Player.Name = "label1Player";
+			this.label1Player.Size = new System.Drawing.Size(128, 18);
+			this.label1Player.Text = "Player";
+			// 
+			// label1Goals
+			// 
+			this.label1Goals.Location = new System.Drawing.Point(168, 16);
+			this.label1Goals.Name = "label1Goals";
+			this.label1Goals.Size = new System.Drawing.Size(40, 18);
+			this.label1Goals.Text = "Goals";
 			// 
 			// lstRank
 			// 
@@ -283,7 +305,9 @@ namespace PEST
 			// 
 			// groupBox2
 			// 
-			this.groupBox2.Controls.Add(this.label1);
+			this.groupBox2.Controls.Add(this.label1Rank);
+			this.groupBox2.Controls.Add(this.label1Player);
+			this.groupBox2.Controls.Add(this.label1Goals);
 			this.groupBox2.Controls.Add(this.lstRank);
 			this.groupBox2.Controls.Add(this.lstPlayer);
 			this.groupBox2.Controls.Add(this.lstGoals);
@@ -294,12 +318,26 @@ namespace PEST
 			this.groupBox2.TabStop = false;
 			this.groupBox2.Text = "Scorers";
 			// 
-			// label2
+			// label2Date
 			// 
-			this.label2.Location = new System.Drawing.Point(8, 16);
-			this.label2.Name = "label2";
-			this.label2.Size = new System.Drawing.Size(250, 18);
-			this.label2.Text = "Date        Opponent          Score";
+			this.label2Date.Location = new System.Drawing.Point(8, 16);
+			this.label2Date.Name = "label2Date";
+			this.label2Date.Size = new System.Drawing.Size(76, 18);
+			this.label2Date.Text = "Date";
+			// 
+			// label2Opponent
+			// 
+			this.label2Opponent.Location = new System.Drawing.Point(84, 16);
+			this.label2Opponent.Name = "label2Opponent";
+			this.label2Opponent.Size = new System.Drawing.Size(104, 18);
+			this.label2Opponent.Text = "Opponent";
+			// 
+			// label2Score
+			// 
+			this.label2Score.Location = new System.Drawing.Point(188, 16);
+			this.label2Score.Name = "label2Score";
+			this.label2Score.Size = new System.Drawing.Size(56, 18);
+			this.label2Score.Text = "Score";
 			// 
 			// lstDate
 			// 
@@ -343,7 +381,9 @@ namespace PEST
 			// 
 			// groupBox3
 			// 
-			this.groupBox3.Controls.Add(this.label2);
+			this.groupBox3.Controls.Add(this.label2Date);
+			this.groupBox3.Controls.Add(this.label2Opponent);
+			this.groupBox3.Controls.Add(this.label2Score);
 			this.groupBox3.Controls.Add(this.lstDate);
 			this.groupBox3.Controls.Add(this.lstOpponent);
 			this.groupBox3.Controls.Add(this.lstScore);

@@ -104,6 +104,8 @@ namespace Tests
 			Assert.False(db.LoadTable("SELECT * FROM Nowhere", "Nowhere"));
 			Assert.Equal(0, db.Count);
 			Assert.Null(db.GetSQLTable("SELECT Nothing FROM Players"));
+			// A database file that is not there does not open, so nothing loads from it.
+			Assert.False(new DBWrapper.DBWrapper("C:\\Backup\\Nowhere.mdb", "").LoadTable("SELECT * FROM Players", "Players"));
 		}
 
 		[Fact]

@@ -240,6 +240,13 @@ namespace Tests
 				Assert.Equal(new[] { "D. Beckham" }, Pest.Items(form, "lstPlayerYC"));
 				Assert.Equal(new[] { "M. Owen" }, Pest.Items(form, "lstPlayerRC"));
 				Assert.Equal(new[] { "England" }, Pest.Items(form, "lstTeamRC"));
+
+				// A double-click on a scorer opens that player's profile.
+				Pest.Get<ListBox>(form, "lstPlayerG").SelectedIndex = 1;
+				Pest.Call(form, "lstPlayer_DoubleClick", Pest.Get<ListBox>(form, "lstPlayerG"), EventArgs.Empty);
+				Form profile = Application.OpenForms["frmPlayer"];
+				Assert.Equal("Ronaldinho", Pest.Text(profile, "lblName"));
+				profile.Close();
 			}
 		}
 

@@ -192,6 +192,13 @@ namespace Tests
 				Assert.Equal(new[] { "1", "Brazil", "1", "0", "1", "0" },
 					new[] { grid[1, 0].DisplayText, grid[1, 1].DisplayText, grid[1, 2].DisplayText, grid[1, 3].DisplayText, grid[1, 5].DisplayText, grid[1, 8].DisplayText });
 				Assert.Equal(new[] { "Ronaldinho" }, Pest.Items(form, "lstPlayerG"));
+
+				// A double-click on a team opens its statistics in the same competition.
+				Pest.Get<ListBox>(form, "lstTeamUserG").SelectedIndex = 0;
+				Pest.Call(form, "lstTeamUser_DoubleClick", Pest.Get<ListBox>(form, "lstTeamUserG"), EventArgs.Empty);
+				Form team = Application.OpenForms["frmStatsTeam"];
+				Assert.Equal(new[] { "PEST: Brazil", "1" }, new[] { team.Text, Pest.Text(team, "lblGP") });
+				team.Close();
 			}
 		}
 

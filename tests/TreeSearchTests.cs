@@ -90,6 +90,32 @@ namespace Tests
 		}
 
 		[Fact]
+		public void FolderSelectorWalksDownToAFolderAndSelectsIt()
+		{
+			string dir = CongruenceTests.NewDir();
+			Directory.CreateDirectory(Path.Combine(dir, "inner"));
+			using (Lorsavel.Pest.DirectorySelector selector = new Lorsavel.Pest.DirectorySelector())
+			{
+				Type type = typeof(Lorsavel.Pest.DirectorySelector);
+				System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+				System.Windows.Forms.TreeView tree = (System.Windows.Forms.TreeView)type.GetField("treeDirs", flags).GetValue(selector);
+				selector.Show();
+				System.Windows.Forms.TreeNode node = tree.Nodes[0];
+				foreach (string name in dir.Substring(1).Split('/'))
+				{
+					node.Expand();
+					node = node.Nodes.Cast().Find(n => n.Text == name);
+				}
+				node.Expand();
+				Assert.Equal(new[] { "inner" }, Array.ConvertAll(node.Nodes.Cast().ToArray(), n => n.Text));
+				tree.SelectedNode = node;
+				type.GetMethod("btnSelect_Click", flags).Invoke(selector, new object[] { null, EventArgs.Empty });
+				Assert.Equal(dir, type.GetField("selectedDir", flags).GetValue(selector));
+				Assert.Equal(System.Windows.Forms.DialogResult.OK, selector.DialogResult);
+			}
+		}
+
+		[Fact]
 		public void IntervalOfZeroIsReportedAsFailure()
 		{
 			Assert.False(NonaBatchWriter.WriteNonaBatchFile("amb=", "t", 0, 1, false, 0, 1, false, Path.Combine(CongruenceTests.NewDir(), "b.bat")));
@@ -107,6 +133,14 @@ namespace Tests
 
 	static class ArrayExtensions
 	{
+		public static System.Collections.Generic.List<System.Windows.Forms.TreeNode> Cast(this System.Windows.Forms.TreeNodeCollection nodes)
+		{
+			System.Collections.Generic.List<System.Windows.Forms.TreeNode> list = new System.Collections.Generic.List<System.Windows.Forms.TreeNode>();
+			foreach (System.Windows.Forms.TreeNode node in nodes)
+				list.Add(node);
+			return list;
+		}
+
 		public static string[] OrderedCopy(this string[] items)
 		{
 			string[] copy = (string[])items.Clone();

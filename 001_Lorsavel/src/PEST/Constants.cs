@@ -269,6 +269,34 @@ namespace PEST
 			return "= ?";
 		}
 
+		/// <summary>
+		/// Lists the players that the query gives (pID, FirstName, LastName, a count N and, for a
+		/// team list, TeamName), most first. A count already in the list shares the previous rank;
+		/// a new count takes the position it will occupy: 9, 9, 6 rank 1, 1, 3.
+		/// </summary>
+		public static void FillRanking(string sql, object[] values, ListBox lstRank, ListBox lstPlayer, ListBox lstTeam, ListBox lstCount, ArrayList pIDs)
+		{
+			DataView dv = PESTDB.GetSQLView(sql, values);
+			int rank = 0;
+			for (int i = 0; i < dv.Count; i++)
+			{
+				string csPlayer = dv[i]["LastName"].ToString();
+				string csPFirst = dv[i]["FirstName"].ToString().Trim();
+				if (!csPFirst.Equals(""))
+					csPlayer = csPFirst[0] + ". " + csPlayer;
+				string count = " " + dv[i]["N"].ToString();
+				if (!lstCount.Items.Contains(count))
+					rank = lstCount.Items.Count + 1;
+				lstRank.Items.Add(" " + rank);
+				lstPlayer.Items.Add(csPlayer);
+				if (lstTeam != null)
+					lstTeam.Items.Add(dv[i]["TeamName"].ToString());
+				lstCount.Items.Add(count);
+				pIDs.Add(Convert.ToInt32(dv[i]["pID"]));
+			}
+			PESTDB.ClearTable(sql);
+		}
+
 		public static void OpenTeamStats(string teamName, string comp)
 		{
 			frmStatsTeam frm = new frmStatsTeam(teamName, comp);

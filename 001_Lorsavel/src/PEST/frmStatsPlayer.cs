@@ -369,35 +369,9 @@ namespace PEST
 			string sql = "SELECT P.pID, FirstName, LastName, TeamName, COUNT(*) AS N FROM {0} X, Players P, Teams T " +
 				"WHERE X.pID = P.pID AND X.tID = T.tID AND X.compID " + comparison + "{1} " +
 				"GROUP BY P.pID, FirstName, LastName, TeamName ORDER BY N DESC, LastName";
-			FillRanking(string.Format(sql, "Goals", ""), compID, lstRankG, lstPlayerG, lstTeamG, lstCountG, pIDsG);
-			FillRanking(string.Format(sql, "Bookings", " AND IsRedCard = FALSE"), compID, lstRankYC, lstPlayerYC, lstTeamYC, lstCountYC, pIDsYC);
-			FillRanking(string.Format(sql, "Bookings", " AND IsRedCard = TRUE"), compID, lstRankRC, lstPlayerRC, lstTeamRC, lstCountRC, pIDsRC);
-		}
-
-		/// <summary>
-		/// A count already in the list shares the previous rank; a new count takes the position it
-		/// will occupy: 9, 9, 6 rank 1, 1, 3.
-		/// </summary>
-		private void FillRanking(string sql, int compID, RankListBox lstRank, RankListBox lstPlayer, RankListBox lstTeam, RankListBox lstCount, ArrayList pIDs)
-		{
-			DataView dv = Constants.PESTDB.GetSQLView(sql, compID);
-			int rank = 0;
-			for (int i = 0; i < dv.Count; i++)
-			{
-				string csPlayer = dv[i]["LastName"].ToString();
-				string csPFirst = dv[i]["FirstName"].ToString().Trim();
-				if (!csPFirst.Equals(""))
-					csPlayer = csPFirst[0] + ". " + csPlayer;
-				string count = " " + dv[i]["N"].ToString();
-				if (!lstCount.Items.Contains(count))
-					rank = lstCount.Items.Count + 1;
-				lstRank.Items.Add(" " + rank);
-				lstPlayer.Items.Add(csPlayer);
-				lstTeam.Items.Add(dv[i]["TeamName"].ToString());
-				lstCount.Items.Add(count);
-				pIDs.Add(Convert.ToInt32(dv[i]["pID"]));
-			}
-			Constants.PESTDB.ClearTable(sql);
+			Constants.FillRanking(string.Format(sql, "Goals", ""), new object[] { compID }, lstRankG, lstPlayerG, lstTeamG, lstCountG, pIDsG);
+			Constants.FillRanking(string.Format(sql, "Bookings", " AND IsRedCard = FALSE"), new object[] { compID }, lstRankYC, lstPlayerYC, lstTeamYC, lstCountYC, pIDsYC);
+			Constants.FillRanking(string.Format(sql, "Bookings", " AND IsRedCard = TRUE"), new object[] { compID }, lstRankRC, lstPlayerRC, lstTeamRC, lstCountRC, pIDsRC);
 		}
 
 		private void lstPlayer_DoubleClick(object sender, System.EventArgs e)

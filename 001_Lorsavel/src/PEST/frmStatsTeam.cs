@@ -434,26 +434,10 @@ namespace PEST
 			Constants.PESTDB.ClearTable(sql);
 
 			// Scorers, ranked as the other statistics screens rank them: 9, 9, 6 rank 1, 1, 3.
-			sql = "SELECT P.pID, FirstName, LastName, COUNT(*) AS Gs FROM Goals G, Players P, Teams T " +
+			sql = "SELECT P.pID, FirstName, LastName, COUNT(*) AS N FROM Goals G, Players P, Teams T " +
 				"WHERE G.pID = P.pID AND G.tID = T.tID AND T.TeamName = ? AND G.compID " + comparison +
-				" GROUP BY P.pID, FirstName, LastName ORDER BY Gs DESC, LastName";
-			dv = Constants.PESTDB.GetSQLView(sql, m_sTeamName, compID);
-			int rank = 0;
-			for (int i = 0; i < dv.Count; i++)
-			{
-				string csPlayer = dv[i]["LastName"].ToString();
-				string csPFirst = dv[i]["FirstName"].ToString().Trim();
-				if (!csPFirst.Equals(""))
-					csPlayer = csPFirst[0] + ". " + csPlayer;
-				string goals = " " + dv[i]["Gs"].ToString();
-				if (!lstGoals.Items.Contains(goals))
-					rank = lstGoals.Items.Count + 1;
-				lstRank.Items.Add(" " + rank);
-				lstPlayer.Items.Add(csPlayer);
-				lstGoals.Items.Add(goals);
-				pIDs.Add(Convert.ToInt32(dv[i]["pID"]));
-			}
-			Constants.PESTDB.ClearTable(sql);
+				" GROUP BY P.pID, FirstName, LastName ORDER BY N DESC, LastName";
+			Constants.FillRanking(sql, new object[] { m_sTeamName, compID }, lstRank, lstPlayer, null, lstGoals, pIDs);
 
 			// Game log, latest first, with the extra-time or penalty mark beside the winner's score.
 			sql = "SELECT GameDateTime, T2.TeamName AS Opponent, GoalsF, GoalsA, Win, Loss, gsID FROM Stats S, Teams T1, Teams T2 " +

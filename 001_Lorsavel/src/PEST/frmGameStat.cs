@@ -127,7 +127,7 @@ namespace PEST
 			this.lstG2.BackColor = System.Drawing.Color.LightSkyBlue;
 			this.lstG2.BorderStyle = System.Windows.Forms.BorderStyle.None;
 			this.lstG2.Cursor = System.Windows.Forms.Cursors.Arrow;
-			this.lstG2.Font = new System.Drawing.Font("Courier New", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Millimeter, ((System.Byte)(0)));
+			this.lstG2.Font = new System.Drawing.Font("Courier New", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.lstG2.ForeColor = System.Drawing.Color.MidnightBlue;
 			this.lstG2.ItemHeight = 15;
 			this.lstG2.Items.AddRange(new object[] {
@@ -152,7 +152,7 @@ namespace PEST
 			this.lstG1.BackColor = System.Drawing.Color.LightSkyBlue;
 			this.lstG1.BorderStyle = System.Windows.Forms.BorderStyle.None;
 			this.lstG1.Cursor = System.Windows.Forms.Cursors.Arrow;
-			this.lstG1.Font = new System.Drawing.Font("Courier New", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Millimeter, ((System.Byte)(0)));
+			this.lstG1.Font = new System.Drawing.Font("Courier New", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.lstG1.ForeColor = System.Drawing.Color.MidnightBlue;
 			this.lstG1.ItemHeight = 15;
 			this.lstG1.Items.AddRange(new object[] {
@@ -174,7 +174,7 @@ namespace PEST
 			// 
 			// label3
 			// 
-			this.label3.Font = new System.Drawing.Font("Comic Sans MS", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Millimeter, ((System.Byte)(134)));
+			this.label3.Font = new System.Drawing.Font("Comic Sans MS", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(134)));
 			this.label3.ForeColor = System.Drawing.Color.ForestGreen;
 			this.label3.ImageAlign = System.Drawing.ContentAlignment.TopLeft;
 			this.label3.Location = new System.Drawing.Point(50, 13);
@@ -201,7 +201,7 @@ namespace PEST
 			this.lstY2.BackColor = System.Drawing.Color.LightSkyBlue;
 			this.lstY2.BorderStyle = System.Windows.Forms.BorderStyle.None;
 			this.lstY2.Cursor = System.Windows.Forms.Cursors.Arrow;
-			this.lstY2.Font = new System.Drawing.Font("Courier New", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Millimeter, ((System.Byte)(0)));
+			this.lstY2.Font = new System.Drawing.Font("Courier New", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.lstY2.ForeColor = System.Drawing.Color.MidnightBlue;
 			this.lstY2.ItemHeight = 15;
 			this.lstY2.Items.AddRange(new object[] {
@@ -226,7 +226,7 @@ namespace PEST
 			this.lstY1.BackColor = System.Drawing.Color.LightSkyBlue;
 			this.lstY1.BorderStyle = System.Windows.Forms.BorderStyle.None;
 			this.lstY1.Cursor = System.Windows.Forms.Cursors.Arrow;
-			this.lstY1.Font = new System.Drawing.Font("Courier New", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Millimeter, ((System.Byte)(0)));
+			this.lstY1.Font = new System.Drawing.Font("Courier New", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.lstY1.ForeColor = System.Drawing.Color.MidnightBlue;
 			this.lstY1.ItemHeight = 15;
 			this.lstY1.Items.AddRange(new object[] {
@@ -248,7 +248,7 @@ namespace PEST
 			// 
 			// label4
 			// 
-			this.label4.Font = new System.Drawing.Font("Comic Sans MS", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Millimeter, ((System.Byte)(134)));
+			this.label4.Font = new System.Drawing.Font("Comic Sans MS", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(134)));
 			this.label4.ForeColor = System.Drawing.Color.Yellow;
 			this.label4.Location = new System.Drawing.Point(50, 14);
 			this.label4.Name = "label4";
@@ -274,7 +274,7 @@ namespace PEST
 			this.lstR2.BackColor = System.Drawing.Color.LightSkyBlue;
 			this.lstR2.BorderStyle = System.Windows.Forms.BorderStyle.None;
 			this.lstR2.Cursor = System.Windows.Forms.Cursors.Arrow;
-			this.lstR2.Font = new System.Drawing.Font("Courier New", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Millimeter, ((System.Byte)(0)));
+			this.lstR2.Font = new System.Drawing.Font("Courier New", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.lstR2.ForeColor = System.Drawing.Color.MidnightBlue;
 			this.lstR2.ItemHeight = 15;
 			this.lstR2.Items.AddRange(new object[] {
@@ -299,7 +299,7 @@ namespace PEST
 			this.lstR1.BackColor = System.Drawing.Color.LightSkyBlue;
 			this.lstR1.BorderStyle = System.Windows.Forms.BorderStyle.None;
 			this.lstR1.Cursor = System.Windows.Forms.Cursors.Arrow;
-			this.lstR1.Font = new System.Drawing.Font("Courier New", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Millimeter, ((System.Byte)(0)));
+			this.lstR1.Font = new System.Drawing.Font("Courier New", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.lstR1.ForeColor = System.Drawing.Color.MidnightBlue;
 			this.lstR1.ItemHeight = 15;
 			this.lstR1.Items.AddRange(new object[] {
@@ -321,7 +321,7 @@ namespace PEST
 			// 
 			// label5
 			// 
-			this.label5.Font = new System.Drawing.Font("Comic Sans MS", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Millimeter, ((System.Byte)(134)));
+			this.label5.Font = new System.Drawing.Font("Comic Sans MS", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(134)));
 			this.label5.ForeColor = System.Drawing.Color.Red;
 			this.label5.Location = new System.Drawing.Point(50, 10);
 			this.label5.Name = "label5";
@@ -332,7 +332,7 @@ namespace PEST
 			// 
 			// lblScore
 			// 
-			this.lblScore.Font = new System.Drawing.Font("Comic Sans MS", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Millimeter, ((System.Byte)(134)));
+			this.lblScore.Font = new System.Drawing.Font("Comic Sans MS", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(134)));
 			this.lblScore.ForeColor = System.Drawing.Color.DarkSlateGray;
 			this.lblScore.ImageAlign = System.Drawing.ContentAlignment.TopLeft;
 			this.lblScore.Location = new System.Drawing.Point(233, 18);
@@ -360,7 +360,7 @@ namespace PEST
 			// lblTeam2
 			// 
 			this.lblTeam2.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.lblTeam2.Font = new System.Drawing.Font("Comic Sans MS", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Millimeter, ((System.Byte)(134)));
+			this.lblTeam2.Font = new System.Drawing.Font("Comic Sans MS", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(134)));
 			this.lblTeam2.Location = new System.Drawing.Point(32, 24);
 			this.lblTeam2.Name = "lblTeam2";
 			this.lblTeam2.Size = new System.Drawing.Size(216, 19);
@@ -371,7 +371,7 @@ namespace PEST
 			// 
 			// lblUser2
 			// 
-			this.lblUser2.Font = new System.Drawing.Font("Comic Sans MS", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Millimeter, ((System.Byte)(134)));
+			this.lblUser2.Font = new System.Drawing.Font("Comic Sans MS", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(134)));
 			this.lblUser2.Location = new System.Drawing.Point(32, 40);
 			this.lblUser2.Name = "lblUser2";
 			this.lblUser2.Size = new System.Drawing.Size(216, 19);
@@ -381,7 +381,7 @@ namespace PEST
 			// 
 			// lblKeeper2
 			// 
-			this.lblKeeper2.Font = new System.Drawing.Font("Comic Sans MS", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Millimeter, ((System.Byte)(134)));
+			this.lblKeeper2.Font = new System.Drawing.Font("Comic Sans MS", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(134)));
 			this.lblKeeper2.Location = new System.Drawing.Point(32, 64);
 			this.lblKeeper2.Name = "lblKeeper2";
 			this.lblKeeper2.Size = new System.Drawing.Size(216, 19);
@@ -392,7 +392,7 @@ namespace PEST
 			// lblTeam2Rec
 			// 
 			this.lblTeam2Rec.Cursor = System.Windows.Forms.Cursors.Default;
-			this.lblTeam2Rec.Font = new System.Drawing.Font("Comic Sans MS", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Millimeter, ((System.Byte)(134)));
+			this.lblTeam2Rec.Font = new System.Drawing.Font("Comic Sans MS", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(134)));
 			this.lblTeam2Rec.Location = new System.Drawing.Point(192, 24);
 			this.lblTeam2Rec.Name = "lblTeam2Rec";
 			this.lblTeam2Rec.Size = new System.Drawing.Size(77, 19);
@@ -404,7 +404,7 @@ namespace PEST
 			// lblUser2Rec
 			// 
 			this.lblUser2Rec.Cursor = System.Windows.Forms.Cursors.Default;
-			this.lblUser2Rec.Font = new System.Drawing.Font("Comic Sans MS", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Millimeter, ((System.Byte)(134)));
+			this.lblUser2Rec.Font = new System.Drawing.Font("Comic Sans MS", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(134)));
 			this.lblUser2Rec.Location = new System.Drawing.Point(192, 40);
 			this.lblUser2Rec.Name = "lblUser2Rec";
 			this.lblUser2Rec.Size = new System.Drawing.Size(77, 19);
@@ -431,7 +431,7 @@ namespace PEST
 			// lblTeam1
 			// 
 			this.lblTeam1.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.lblTeam1.Font = new System.Drawing.Font("Comic Sans MS", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Millimeter, ((System.Byte)(134)));
+			this.lblTeam1.Font = new System.Drawing.Font("Comic Sans MS", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(134)));
 			this.lblTeam1.Location = new System.Drawing.Point(25, 24);
 			this.lblTeam1.Name = "lblTeam1";
 			this.lblTeam1.Size = new System.Drawing.Size(216, 19);
@@ -442,7 +442,7 @@ namespace PEST
 			// 
 			// lblUser1
 			// 
-			this.lblUser1.Font = new System.Drawing.Font("Comic Sans MS", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Millimeter, ((System.Byte)(134)));
+			this.lblUser1.Font = new System.Drawing.Font("Comic Sans MS", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(134)));
 			this.lblUser1.Location = new System.Drawing.Point(25, 40);
 			this.lblUser1.Name = "lblUser1";
 			this.lblUser1.Size = new System.Drawing.Size(216, 19);
@@ -452,7 +452,7 @@ namespace PEST
 			// 
 			// lblKeeper1
 			// 
-			this.lblKeeper1.Font = new System.Drawing.Font("Comic Sans MS", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Millimeter, ((System.Byte)(134)));
+			this.lblKeeper1.Font = new System.Drawing.Font("Comic Sans MS", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(134)));
 			this.lblKeeper1.Location = new System.Drawing.Point(25, 64);
 			this.lblKeeper1.Name = "lblKeeper1";
 			this.lblKeeper1.Size = new System.Drawing.Size(216, 19);
@@ -463,7 +463,7 @@ namespace PEST
 			// lblTeam1Rec
 			// 
 			this.lblTeam1Rec.Cursor = System.Windows.Forms.Cursors.Default;
-			this.lblTeam1Rec.Font = new System.Drawing.Font("Comic Sans MS", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Millimeter, ((System.Byte)(134)));
+			this.lblTeam1Rec.Font = new System.Drawing.Font("Comic Sans MS", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(134)));
 			this.lblTeam1Rec.Location = new System.Drawing.Point(3, 24);
 			this.lblTeam1Rec.Name = "lblTeam1Rec";
 			this.lblTeam1Rec.Size = new System.Drawing.Size(80, 19);
@@ -475,7 +475,7 @@ namespace PEST
 			// lblUser1Rec
 			// 
 			this.lblUser1Rec.Cursor = System.Windows.Forms.Cursors.Default;
-			this.lblUser1Rec.Font = new System.Drawing.Font("Comic Sans MS", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Millimeter, ((System.Byte)(134)));
+			this.lblUser1Rec.Font = new System.Drawing.Font("Comic Sans MS", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(134)));
 			this.lblUser1Rec.Location = new System.Drawing.Point(3, 40);
 			this.lblUser1Rec.Name = "lblUser1Rec";
 			this.lblUser1Rec.Size = new System.Drawing.Size(80, 19);

@@ -853,6 +853,13 @@ namespace PEST
 				this.m_grpTournament.Enabled = m_rbTournament.Checked;
 
 				Constants.iCurrSetting = Convert.ToInt16(dvComp[x]["compID"]);
+				System.Collections.Hashtable settings = Constants.GetSettings();
+				this.m_txtWins.Text = settings["PointsWin"].ToString();
+				this.m_txtDraws.Text = settings["PointsDraw"].ToString();
+				this.m_txtYC.Text = settings["BansYC"].ToString();
+				this.m_txtRC.Text = settings["BansRC"].ToString();
+				this.m_txtInjuryM.Text = settings["InjuryMinor"].ToString();
+				this.m_txtInjuryS.Text = settings["InjurySevere"].ToString();
 			}
 
 			// The tabs are shown only while a competition is selected.

@@ -509,7 +509,7 @@ namespace PEST
 		}
 
 		/// <summary>
-		/// Refuses a match without two different teams or without both managers; otherwise writes
+		/// Refuses a match without two different teams, both managers or both keepers; otherwise writes
 		/// it and closes.
 		/// </summary>
 		private void btnSave_Click(object sender, System.EventArgs e)
@@ -524,12 +524,15 @@ namespace PEST
 				Constants.DisplayErrorMessage("A match needs both managers.");
 				return;
 			}
+			if (cmbHomeKeeper.SelectedIndex < 0 || cmbAwayKeeper.SelectedIndex < 0)
+			{
+				Constants.DisplayErrorMessage("A match needs both keepers.");
+				return;
+			}
 
 			int[] team = { (int)teamIDs[cmbHome.SelectedIndex], (int)teamIDs[cmbAway.SelectedIndex] };
 			int[] user = { (int)userIDs[cmbHomeUser.SelectedIndex], (int)userIDs[cmbAwayUser.SelectedIndex] };
-			object[] keeper = {
-				cmbHomeKeeper.SelectedIndex < 0 ? null : keeperIDs[0][cmbHomeKeeper.SelectedIndex],
-				cmbAwayKeeper.SelectedIndex < 0 ? null : keeperIDs[1][cmbAwayKeeper.SelectedIndex] };
+			object[] keeper = { keeperIDs[0][cmbHomeKeeper.SelectedIndex], keeperIDs[1][cmbAwayKeeper.SelectedIndex] };
 			int[] score = new int[2], yellow = new int[2], red = new int[2];
 			foreach (int[] goal in goals)
 				score[goal[1]]++;

@@ -69,19 +69,29 @@ namespace Tests
 				Pest.Call(form, "frmCompetition_Load");
 				Pest.Call(form, "m_btnAddComp_Click");
 				Pest.Get<TextBox>(form, "m_txtCompName").Text = "World Cup";
-				Pest.Get<TextBox>(form, "m_txtWins").Text = "2";
-				Pest.Call(form, "m_btnAddOK_Click");
-				Assert.Equal("World Cup|0|2|1", Pest.Query(file, "SELECT compName || '|' || compType || '|' || PointsWin || '|' || PointsDraw FROM Competition, SETTINGS WHERE ID = compID"));
-
-				Choose(form, "m_cmbComp", 0);
-				Assert.Equal(2, Convert.ToInt32(Constants.GetSettings()["PointsWin"]));
-				Pest.Get<TextBox>(form, "m_txtCompName").Text = "World Cup 2006";
 				Pest.Get<TextBox>(form, "m_txtWins").Text = "3";
 				Pest.Call(form, "m_btnAddOK_Click");
-				Assert.Equal("World Cup 2006|0|3|1", Pest.Query(file, "SELECT compName || '|' || compType || '|' || PointsWin || '|' || PointsDraw FROM Competition, SETTINGS WHERE ID = compID"));
+				Pest.Call(form, "m_btnAddComp_Click");
+				Pest.Get<TextBox>(form, "m_txtCompName").Text = "Premier League";
+				Pest.Get<TextBox>(form, "m_txtWins").Text = "2";
+				Pest.Call(form, "m_btnAddOK_Click");
+				const string saved = "SELECT group_concat(compName || '|' || compType || '|' || PointsWin || '|' || PointsDraw, ';') FROM Competition, SETTINGS WHERE ID = compID";
+				Assert.Equal("World Cup|0|3|1;Premier League|0|2|1", Pest.Query(file, saved));
+
+				// Selecting a competition shows its own settings, so saving it renamed keeps them.
+				Choose(form, "m_cmbComp", 0);
+				Assert.Equal("3", Pest.Get<TextBox>(form, "m_txtWins").Text);
+				Pest.Get<TextBox>(form, "m_txtCompName").Text = "World Cup 2006";
+				Pest.Call(form, "m_btnAddOK_Click");
+				Assert.Equal("World Cup 2006|0|3|1;Premier League|0|2|1", Pest.Query(file, saved));
+
+				Choose(form, "m_cmbComp", 0);
+				Pest.Get<TextBox>(form, "m_txtWins").Text = "4";
+				Pest.Call(form, "m_btnAddOK_Click");
+				Assert.Equal("World Cup 2006|0|4|1;Premier League|0|2|1", Pest.Query(file, saved));
 				// The summary counts points with what was just saved.
-				Assert.Equal(3, Convert.ToInt32(Constants.GetSettings()["PointsWin"]));
-				Assert.Equal(new object[] { "World Cup 2006" }, new ArrayList(Pest.Get<ComboBox>(form, "m_cmbComp").Items).ToArray());
+				Assert.Equal(4, Convert.ToInt32(Constants.GetSettings()["PointsWin"]));
+				Assert.Equal(new object[] { "World Cup 2006", "Premier League" }, new ArrayList(Pest.Get<ComboBox>(form, "m_cmbComp").Items).ToArray());
 			}
 		}
 
@@ -115,9 +125,9 @@ namespace Tests
 		}
 
 		[Fact]
-		public void MatchEntryRefusesOneTeamOrAMissingManager()
+		public void MatchEntryRefusesOneTeamOrAMissingManagerOrKeeper()
 		{
-			string file = Pest.Fresh(Euro);
+			string file = Pest.Fresh(Euro + "INSERT INTO Teams (TeamName, INIT, IsCountry) VALUES ('Wales', 'WAL', TRUE);");
 			using (frmMatchEntry form = new frmMatchEntry("1"))
 			{
 				Pest.Call(form, "frmMatchEntry_Load");
@@ -129,6 +139,9 @@ namespace Tests
 				Choose(form, "cmbAway", 2);
 				Pest.Get<ComboBox>(form, "cmbAwayUser").SelectedIndex = -1;
 				Assert.Equal(new[] { "A match needs both managers." }, Pest.Answering(() => Pest.Call(form, "btnSave_Click")));
+				Choose(form, "cmbAwayUser", 1);
+				Choose(form, "cmbAway", 3);	// Wales, with no players
+				Assert.Equal(new[] { "A match needs both keepers." }, Pest.Answering(() => Pest.Call(form, "btnSave_Click")));
 			}
 			Assert.Equal(0L, Pest.Query(file, "SELECT COUNT(*) FROM Stats"));
 		}

@@ -13,6 +13,21 @@ namespace PEST
         {
         }
 
+        // Teams with no stored colour fall back to fixed background and foreground values.
+        private static void TeamColors(System.Data.DataRowView team, out double colorBG, out double colorFG)
+        {
+            if (team["colorB"] is System.DBNull)
+            {
+                colorBG = 2.55255255e8;
+                colorFG = 0.0;
+            }
+            else
+            {
+                colorBG = Convert.ToInt32(team["colorB"]);
+                colorFG = Convert.ToInt32(team["colorF"]);
+            }
+        }
+
         // Function to generate a summary page
         public static void GenerateSummary(Control parent, string filename, string comp)
         {
@@ -76,17 +91,7 @@ namespace PEST
                 int gsID = Convert.ToInt16(s_list[i]["gsID"]);
                 int win = Convert.ToInt16(s_list[i]["Win"]);
 
-                // Teams with no stored colour fall back to fixed background and foreground values.
-                if (s_list[i]["colorB"] is System.DBNull)
-                {
-                    colorBG = 2.55255255e8;
-                    colorFG = 0.0;
-                }
-                else
-                {
-                    colorBG = Convert.ToInt32(s_list[i]["colorB"]);
-                    colorFG = Convert.ToInt32(s_list[i]["colorF"]);
-                }
+                TeamColors(s_list[i], out colorBG, out colorFG);
 
                 String final = " ";
                 // The extra-time or penalty mark goes only on the winner's score, so the loser's
@@ -176,17 +181,7 @@ namespace PEST
                     divisionPoints = i + 1;
                 previousPoints = points;
 
-                // Teams with no stored colour fall back to fixed background and foreground values.
-                if (s_list[i]["colorB"] is System.DBNull)
-                {
-                    colorBG = 2.55255255e8;
-                    colorFG = 0.0;
-                }
-                else
-                {
-                    colorBG = Convert.ToInt32(s_list[i]["colorB"]);
-                    colorFG = Convert.ToInt32(s_list[i]["colorF"]);
-                }
+                TeamColors(s_list[i], out colorBG, out colorFG);
                 color = Constants.ParseColors(colorBG);
                 s.WriteLine("<tr bgcolor=\"#" + color + "\">");
                 color = Constants.ParseColors(colorFG);

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Text.RegularExpressions;
+using System.Threading;
+using System.Windows.Forms;
 using Lorsavel.Pest.Model;
 using Xunit;
 
@@ -113,6 +115,89 @@ namespace Tests
 				Assert.Equal(dir, type.GetField("selectedDir", flags).GetValue(selector));
 				Assert.Equal(System.Windows.Forms.DialogResult.OK, selector.DialogResult);
 			}
+		}
+
+		/// <summary>
+		/// Fills the form for a tree search in NONA, with congruence against the user's own reference
+		/// tree, clicks Run and answers each message until the thread named ends. Controls touched
+		/// from any other thread than the form's throw, as CheckForIllegalCrossThreadCalls asks.
+		/// </summary>
+		static System.Collections.Generic.List<string> Run(Lorsavel.Pest.PestGUI gui, string dir, string matrix, string thread)
+		{
+			string trees = Path.Combine(dir, "trees");
+			Directory.CreateDirectory(trees);
+			File.WriteAllText(matrix, "xread\n8 5\nA 00000000\nB 11000000\nC 11110000\nD 11111100\nE 11111111\n;\n");
+			File.WriteAllText(Path.Combine(dir, "ref.tre"), "xread\ntread\n(A (B (C (D E))));\nproc/;\n");
+			gui.Show();
+			Pest.Get<CheckBox>(gui, "cbUseNona").Checked = true;
+			Pest.Get<CheckBox>(gui, "cbAssessCongruence").Checked = true;
+			Pest.Get<CheckBox>(gui, "cbUseDefaultRefTree").Checked = false;
+			Pest.Get<TextBox>(gui, "txtBxRefTree").Text = Path.Combine(dir, "ref.tre");
+			Pest.Get<TextBox>(gui, "txtBxOutput").Text = Path.Combine(dir, "out.txt");
+			Pest.Get<TextBox>(gui, "txtPathToNona").Text = Path.Combine(Path.GetDirectoryName(typeof(TreeSearchTests).Assembly.Location), "nona.exe");
+			Pest.Get<TextBox>(gui, "txtPathToMatrix").Text = matrix;
+			Pest.Get<TextBox>(gui, "txtNonaTrees").Text = trees;
+			Pest.Get<TextBox>(gui, "txtInterval").Text = "50";
+			Pest.Get<TextBox>(gui, "txtReplicates").Text = "2";
+			return Pest.Answering(() =>
+			{
+				Pest.Call(gui, "btnRun_Click");
+				for (DateTime end = DateTime.Now.AddSeconds(60); DateTime.Now < end; Thread.Sleep(10))
+				{
+					Application.DoEvents();
+					Thread worker = Pest.Get<Thread>(gui, thread);
+					if (worker != null && !worker.IsAlive)
+						break;
+				}
+			});
+		}
+
+		static void InAFolder(Action<Lorsavel.Pest.PestGUI, string> test)
+		{
+			string cwd = Directory.GetCurrentDirectory();
+			string dir = CongruenceTests.NewDir();
+			// The form keeps nonaPath.txt in the folder it starts in, and NONA changes the folder.
+			Directory.SetCurrentDirectory(dir);
+			Control.CheckForIllegalCrossThreadCalls = true;
+			try
+			{
+				using (Lorsavel.Pest.PestGUI gui = new Lorsavel.Pest.PestGUI())
+					test(gui, dir);
+			}
+			finally
+			{
+				Control.CheckForIllegalCrossThreadCalls = false;
+				Directory.SetCurrentDirectory(cwd);
+			}
+		}
+
+		[Fact]
+		public void RunSearchesInNonaThenAssessesCongruenceWithTheUsersReferenceTree()
+		{
+			InAFolder((gui, dir) =>
+			{
+				Assert.Equal(new[] { "Analysis Complete  " }, Run(gui, dir, Path.Combine(dir, "m.ss"), "AnalysisThread"));
+				Assert.Equal(Path.Combine(dir, "ref.tre"), Pest.Text(gui, "txtBxRefTree"));
+				Assert.Equal("00\t1\t100", File.ReadAllLines(Path.Combine(dir, "out.txt"))[3]);
+				Assert.True(Pest.Get<Button>(gui, "btnRun").Enabled);
+				// Stop clicked as the analysis ends only asks.
+				Assert.Equal(new[] { "Stop Analysis?   " }, Pest.Answering(() => Pest.Call(gui, "btnStop_Click")));
+			});
+		}
+
+		[Fact]
+		public void AFailedNonaRunIsShownAndGivesTheFormBack()
+		{
+			InAFolder((gui, dir) =>
+			{
+				// A matrix in the tree folder can't be copied onto itself.
+				string matrix = Path.Combine(dir, "trees", "m.ss");
+				Assert.Equal(new[] { "Sharing violation on path " + matrix }, Run(gui, dir, matrix, "RunBtnThread"));
+				Assert.True(Pest.Get<Button>(gui, "btnRun").Enabled);
+				Assert.True(Pest.Get<CheckBox>(gui, "cbUseNona").Enabled);
+				Assert.True(Pest.Get<TextBox>(gui, "txtPathToNona").Enabled);
+				Assert.True(Pest.Get<TextBox>(gui, "txtBxOutput").Enabled);
+			});
 		}
 
 		[Fact]

@@ -147,8 +147,13 @@ namespace Lorsavel.Pest
 				foreach (TreeNode node in e.Node.Nodes)
 				{
 					// Grandchildren are loaded too so each child shows an expand button when it
-					// has subfolders.
-					this.resetSubNodes(node);
+					// has subfolders. A child that denies access is passed over, not the rest.
+					try
+					{
+						this.resetSubNodes(node);
+					}
+					catch(Exception)
+					{}
 				}
 			}
 				//access to certain folders may be denied
@@ -201,7 +206,11 @@ namespace Lorsavel.Pest
 
 		private void btnAddNew_Click(object sender, System.EventArgs e)
 		{
-            string dirName = (new AddDirectoryDialog()).GetDirectoryName(this);
+            string dirName;
+			using (AddDirectoryDialog dialog = new AddDirectoryDialog())
+			{
+				dirName = dialog.GetDirectoryName(this);
+			}
 			// An empty name means the dialog was cancelled, so nothing is created.
 			if (dirName != null && dirName.Length > 0)
 			{
@@ -211,9 +220,8 @@ namespace Lorsavel.Pest
 					string newDirPath = parentDir + "\\" + dirName;
 
 					System.IO.Directory.CreateDirectory(newDirPath);
-					// Only the selected node is refreshed; the new folder's own children are not
-					// loaded until it is expanded.
-					this.resetSubNodes(treeDirs.SelectedNode);
+					// The selected node is refreshed as on expanding, with its children's subfolders.
+					this.treeDirs_AfterExpand(treeDirs, new TreeViewEventArgs(treeDirs.SelectedNode));
 				}
 				catch(Exception ex)
 				{

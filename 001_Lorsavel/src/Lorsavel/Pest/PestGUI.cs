@@ -1048,9 +1048,11 @@ namespace Lorsavel.Pest
 		private void btnBrowse1_Click(object sender, System.EventArgs e)
 		{
 			this.fdRefTree.Title = "Reference Tree";
-			// The dialog result is not checked, so the text box takes whatever FileName holds
-			// after the dialog closes.
-			this.fdRefTree.ShowDialog(this);
+			// A cancelled dialog leaves the text box as it was.
+			if ( this.fdRefTree.ShowDialog(this) != DialogResult.OK )
+			{
+				return;
+			}
 			string filename = fdRefTree.FileName;
 			txtBxRefTree.Text = filename;
 		}
@@ -1075,7 +1077,10 @@ namespace Lorsavel.Pest
 		/// <param name="e">Mouse click event.</param>
 		private void btnBrowse3_Click(object sender, System.EventArgs e)
 		{
-			this.fdOutput.ShowDialog(this);
+			if ( this.fdOutput.ShowDialog(this) != DialogResult.OK )
+			{
+				return;
+			}
 			string filename = fdOutput.FileName;
 			txtBxOutput.Text = filename;
 		} 
@@ -1088,7 +1093,10 @@ namespace Lorsavel.Pest
 		{
 			// This dialog is set not to require an existing file, so a new batch file name can be
 			// chosen.
-			this.fdNonaBatch.ShowDialog(this);
+			if ( this.fdNonaBatch.ShowDialog(this) != DialogResult.OK )
+			{
+				return;
+			}
 
 			string filename = fdNonaBatch.FileName;
 			this.txtNonaBatch.Text = filename;
@@ -1115,9 +1123,12 @@ namespace Lorsavel.Pest
 		private void btnBrowseNona_Click(object sender, System.EventArgs e)
 		{
 			// The reference-tree dialog is reused here. Its title is reset by every handler that
-			// opens it.
+			// opens it, and its file name is taken only when the dialog is not cancelled.
 			this.fdRefTree.Title = "Path to Nona";
-			this.fdRefTree.ShowDialog(this);
+			if ( this.fdRefTree.ShowDialog(this) != DialogResult.OK )
+			{
+				return;
+			}
 			string filename = fdRefTree.FileName;
 			this.txtPathToNona.Text = filename;
 		}
@@ -1129,7 +1140,10 @@ namespace Lorsavel.Pest
 		private void btnBrowseMatrix_Click(object sender, System.EventArgs e)
 		{
 			this.fdRefTree.Title = "Path to matrix file";
-			this.fdRefTree.ShowDialog(this);
+			if ( this.fdRefTree.ShowDialog(this) != DialogResult.OK )
+			{
+				return;
+			}
 			string filename = fdRefTree.FileName;
 			this.txtPathToMatrix.Text = filename;
 		}
@@ -1340,12 +1354,10 @@ namespace Lorsavel.Pest
 			if ( cbNumKeep.Checked )
 			{
 				this.txtNumTreesKeep.Enabled = true;
-				this.btnBrowse1.Enabled = true;
 			}
 			else
 			{
 				this.txtNumTreesKeep.Enabled = false;
-				this.btnBrowse1.Enabled = false;
 			}
 		}
 		/// <summary>
@@ -1801,16 +1813,20 @@ namespace Lorsavel.Pest
 			bool NO_ERROR = true;
 			if ( cbUseNona.Checked )
 			{
-                // The field is true only when the batch file is being saved and does not lie under
-                // the tree output directory. StartsWith is a plain prefix test on the two strings.
-                copyBatToOut = cbSaveBatch.Enabled && cbSaveBatch.Checked && !pathToBatch.StartsWith(txtNonaTrees.Text);    
-				// Controls are locked while NONA runs. RunNona re-enables them after NONA returns.
-				btnRun.Enabled = false;
-				btnStop.Enabled = false;
-				this.cbAssessCongruence.Enabled = false;
-				this.cbUseNona.Enabled = false;
-				disableCongruenceWidgets();
-				disableTreeWidgets();
+				// RunBtnThread runs this method, so the controls are set on the form's thread.
+				Invoke((MethodInvoker)delegate
+				{
+					// The field is true only when the batch file is being saved and does not lie under
+					// the tree output directory. StartsWith is a plain prefix test on the two strings.
+					copyBatToOut = cbSaveBatch.Enabled && cbSaveBatch.Checked && !pathToBatch.StartsWith(txtNonaTrees.Text);    
+					// Controls are locked while NONA runs. RunNona re-enables them after NONA returns.
+					btnRun.Enabled = false;
+					btnStop.Enabled = false;
+					this.cbAssessCongruence.Enabled = false;
+					this.cbUseNona.Enabled = false;
+					disableCongruenceWidgets();
+					disableTreeWidgets();
+				});
 				NO_ERROR = RunNona();
 			}
 			return NO_ERROR;
@@ -1824,10 +1840,16 @@ namespace Lorsavel.Pest
 			bool NO_ERROR = true;
 			try
 			{
-				string pathToNona = txtPathToNona.Text;
-				string pathToTrees = txtNonaTrees.Text;
+				// RunBtnThread runs this method: the form's controls are read and set on its own
+				// thread, and only NONA runs here.
+				string pathToNona = "", pathToTrees = "", pathToMatrix = "";
+				Invoke((MethodInvoker)delegate
+				{
+					pathToNona = txtPathToNona.Text;
+					pathToTrees = txtNonaTrees.Text;
+					pathToMatrix = txtPathToMatrix.Text;
+				});
 				string pathToBatch = this.pathToBatch;
-				string pathToMatrix = txtPathToMatrix.Text;
 
 				// The path is stored before the empty-path check, so an empty value is stored too.
 				NonaPathLocator.WriteNonaPath( pathToNona );
@@ -1841,33 +1863,46 @@ namespace Lorsavel.Pest
 					// first and this local second.
 					copyBatToOut = ( saveBatFile && pathToBatch.StartsWith(pathToTrees) ) ? false : true;
 					NonaRunner.RunNona(pathToNona, pathToBatch, pathToTrees, pathToMatrix, this.copyBatToOut, copyBatToOut);
-
-					enableTreeWidgets();
-					this.cbAssessCongruence.Enabled = true;
-					this.cbUseNona.Enabled = true;
-					// With congruence pending, Run stays disabled here. StartAnalysis and the
-					// progress handler manage it from then on.
-					if ( cbAssessCongruence.Checked )
-					{
-						enableCongruenceWidgets();
-					}
-					else
-					{
-						btnRun.Enabled = true;
-					}
 				}
 				else
 				{
 					// if path to nona not provided
-					MessageBox.Show(this, "Please enter the path to Nona on the Tree Search tab.", 
-						"Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					Invoke((MethodInvoker)delegate
+					{
+						MessageBox.Show(this, "Please enter the path to Nona on the Tree Search tab.", 
+							"Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					});
 					NO_ERROR = false;
 				}
 			}
-			catch
+			catch (Exception ex)
 			{
+				Invoke((MethodInvoker)delegate
+				{
+					MessageBox.Show(this, ex.Message, "Tree Search Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				});
 				NO_ERROR = false;
 			}
+			// The controls locked for the run are given back whether or not it succeeded.
+			Invoke((MethodInvoker)delegate
+			{
+				// enableTreeWidgets checks the default reference tree; the user's choice is kept.
+				bool useDefaultRefTree = cbUseDefaultRefTree.Checked;
+				enableTreeWidgets();
+				cbUseDefaultRefTree.Checked = useDefaultRefTree;
+				this.cbAssessCongruence.Enabled = true;
+				this.cbUseNona.Enabled = true;
+				// With congruence pending, Run stays disabled here. StartAnalysis and the
+				// progress handler manage it from then on.
+				if ( cbAssessCongruence.Checked )
+				{
+					enableCongruenceWidgets();
+				}
+				if ( !cbAssessCongruence.Checked || !NO_ERROR )
+				{
+					btnRun.Enabled = true;
+				}
+			});
 			return NO_ERROR;
 		}
 		/// <summary>
@@ -1876,6 +1911,12 @@ namespace Lorsavel.Pest
 		/// <returns>true if the analysis does not encounter an error</returns>
 		private bool doAssessCongruence()
 		{ 
+			// RunBtnThread calls this method; it reads and sets the controls, so it runs on the
+			// form's thread.
+			if ( InvokeRequired )
+			{
+				return (bool)Invoke(new Func<bool>(doAssessCongruence));
+			}
 			bool NO_ERROR = true;
 			if ( cbAssessCongruence.Checked )
 			{
@@ -1909,20 +1950,14 @@ namespace Lorsavel.Pest
 		/// <param name="e">mouse click.</param>
 		private void btnStop_Click(object sender, System.EventArgs e)
 		{
-			// The analysis thread is paused while the confirmation dialog is open. It is resumed
-			// on No. On Yes, StopAnalysis resumes it so it can observe Abort.
-			AnalysisThread.Suspend();
-
+			// The analysis goes on while the confirmation dialog is open. On Yes, StopAnalysis sets
+			// Abort, which the analysis reads before each file.
 			DialogResult result = MessageBox.Show(this, "Stop Analysis?   ", 
 				"Status", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
 			if ( result == DialogResult.Yes )
 			{
 				StopAnalysis();
 			}
-			else
-			{
-				AnalysisThread.Resume();
-			}			
 		}
 	
 		/// <summary>
@@ -1930,96 +1965,107 @@ namespace Lorsavel.Pest
 		/// </summary>
 		void RunAnalysis()
 		{
-			// Matches is the default, which covers the matches-only case. Every other combination
-			// of the three boxes is mapped below. The all-unchecked case is rejected before this
-			// method runs.
+			// AnalysisThread runs this method: the form's controls are read and set on its own
+			// thread, and only ProcessClades runs here.
 			OutputDataType outputData = OutputDataType.Matches;
-			if ( !cbMatches.Checked && !cbUnresolved.Checked && cbConflicts.Checked )
-			{
-				outputData = OutputDataType.Conflicts;
-			}
-			else if ( cbConflicts.Checked && cbUnresolved.Checked && cbMatches.Checked )
-			{
-				outputData = OutputDataType.All;
-			}
-			else if ( !cbMatches.Checked && !cbConflicts.Checked && cbUnresolved.Checked )
-			{
-				outputData = OutputDataType.Unresolved;
-			}
-			else if ( cbConflicts.Checked && cbMatches.Checked && !cbUnresolved.Checked )
-			{
-				outputData = OutputDataType.MatchAndConf;
-			}
-			else if ( cbMatches.Checked && cbUnresolved.Checked && !cbConflicts.Checked )
-			{
-				outputData = OutputDataType.MatchAndUnres;
-			}
-			else if ( cbConflicts.Checked && cbUnresolved.Checked && !cbMatches.Checked )
-			{
-				outputData = OutputDataType.ConfAndUnres;
-			}
-
-			string collapse = comboCollapse.Text;
 			bool isCollapseTrue = true;
-			// Only the exact text "no" turns collapsing off. An empty text still collapses.
-			if ( collapse == "no" )
-			{
-				isCollapseTrue = false;
-			}
-			
 			string refTreePath = "";
-			if ( cbUseDefaultRefTree.Enabled && cbUseDefaultRefTree.Checked )
-			{
-				// This is the default reference tree built from the NONA output. For example,
-				// directory C:\out with prefix "a" gives C:\out\acon.tre. It is copied into the
-				// text box so the user sees which file was used.
-				refTreePath = txtNonaTrees.Text + @"\" + txtNonaFilePrefix.Text + "con.tre";
-				txtBxRefTree.Text = refTreePath;
-			}
-			// The path is always read back from the text box. A user-entered tree is therefore
-			// used whenever the default does not apply.
-			refTreePath = txtBxRefTree.Text;
 			string pathToComparisonTrees = "";
-			// A disabled comparison field means NONA is on. The NONA tree output directory is then
-			// the comparison source.
-			if (!txtBxCompTrees.Enabled)
-			{
-				pathToComparisonTrees = txtNonaTrees.Text;
-				txtBxCompTrees.Text = pathToComparisonTrees;
-			}
-			else
-			{
-				pathToComparisonTrees = txtBxCompTrees.Text;
-			}
-			
-			// When the filter box is disabled, *.tre is used regardless of its text.
 			string preFilter = "*.tre";
-			if ( txtBxFilter.Enabled )
-			{
-				preFilter = txtBxFilter.Text;
-			}
-			
-			// The format is Xread unless the nexus option is enabled and checked.
 			TreeType formatType = TreeType.Xread;
-			if ( rbNexus.Enabled )
+			string outputFile = "";
+			Invoke((MethodInvoker)delegate
 			{
-				formatType = rbNexus.Checked ? TreeType.Nexus : TreeType.Xread;
-			}
-			
-			// Run PEST
-			controller.ProcessClades( this.txtBxRefTree.Text, pathToComparisonTrees,
-				this.txtBxOutput.Text, preFilter, formatType, outputData, isCollapseTrue);
+				// Matches is the default, which covers the matches-only case. Every other combination
+				// of the three boxes is mapped below. The all-unchecked case is rejected before this
+				// method runs.
+				if ( !cbMatches.Checked && !cbUnresolved.Checked && cbConflicts.Checked )
+				{
+					outputData = OutputDataType.Conflicts;
+				}
+				else if ( cbConflicts.Checked && cbUnresolved.Checked && cbMatches.Checked )
+				{
+					outputData = OutputDataType.All;
+				}
+				else if ( !cbMatches.Checked && !cbConflicts.Checked && cbUnresolved.Checked )
+				{
+					outputData = OutputDataType.Unresolved;
+				}
+				else if ( cbConflicts.Checked && cbMatches.Checked && !cbUnresolved.Checked )
+				{
+					outputData = OutputDataType.MatchAndConf;
+				}
+				else if ( cbMatches.Checked && cbUnresolved.Checked && !cbConflicts.Checked )
+				{
+					outputData = OutputDataType.MatchAndUnres;
+				}
+				else if ( cbConflicts.Checked && cbUnresolved.Checked && !cbMatches.Checked )
+				{
+					outputData = OutputDataType.ConfAndUnres;
+				}
 
-			// re-enable the widgets when and if the analysis is stopped.
-			btnRun.Enabled = true;
-			btnStop.Enabled = false;
-			// The completion message is skipped when the run was stopped by the user or by an
-			// error.
-			if ( !controller.Abort )
+				string collapse = comboCollapse.Text;
+				// Only the exact text "no" turns collapsing off. An empty text still collapses.
+				if ( collapse == "no" )
+				{
+					isCollapseTrue = false;
+				}
+			
+				if ( cbUseDefaultRefTree.Enabled && cbUseDefaultRefTree.Checked )
+				{
+					// This is the default reference tree built from the NONA output. For example,
+					// directory C:\out with prefix "a" gives C:\out\acon.tre. It is copied into the
+					// text box so the user sees which file was used.
+					refTreePath = txtNonaTrees.Text + @"\" + txtNonaFilePrefix.Text + "con.tre";
+					txtBxRefTree.Text = refTreePath;
+				}
+				// The path is always read back from the text box. A user-entered tree is therefore
+				// used whenever the default does not apply.
+				refTreePath = txtBxRefTree.Text;
+				// A disabled comparison field means NONA is on. The NONA tree output directory is then
+				// the comparison source.
+				if (!txtBxCompTrees.Enabled)
+				{
+					pathToComparisonTrees = txtNonaTrees.Text;
+					txtBxCompTrees.Text = pathToComparisonTrees;
+				}
+				else
+				{
+					pathToComparisonTrees = txtBxCompTrees.Text;
+				}
+			
+				// When the filter box is disabled, *.tre is used regardless of its text.
+				if ( txtBxFilter.Enabled )
+				{
+					preFilter = txtBxFilter.Text;
+				}
+			
+				// The format is Xread unless the nexus option is enabled and checked.
+				if ( rbNexus.Enabled )
+				{
+					formatType = rbNexus.Checked ? TreeType.Nexus : TreeType.Xread;
+				}
+			
+				outputFile = this.txtBxOutput.Text;
+			});
+
+			// Run PEST
+			controller.ProcessClades( refTreePath, pathToComparisonTrees,
+				outputFile, preFilter, formatType, outputData, isCollapseTrue);
+
+			Invoke((MethodInvoker)delegate
 			{
-				MessageBox.Show(this, "Analysis Complete  ", "Status", MessageBoxButtons.OK,
-					MessageBoxIcon.Information);
-			}
+				// re-enable the widgets when and if the analysis is stopped.
+				btnRun.Enabled = true;
+				btnStop.Enabled = false;
+				// The completion message is skipped when the run was stopped by the user or by an
+				// error.
+				if ( !controller.Abort )
+				{
+					MessageBox.Show(this, "Analysis Complete  ", "Status", MessageBoxButtons.OK,
+						MessageBoxIcon.Information);
+				}
+			});
 		}
 		/// <summary>
 		/// Start the analysis thread
@@ -2043,15 +2089,8 @@ namespace Lorsavel.Pest
 		/// </summary>
 		void StopAnalysis()
 		{
-			// Abort is set before the thread is resumed, so the resumed thread sees the flag at
-			// once.
+			// The analysis reads Abort before each file.
 			controller.Abort = true;
-			// Resume is called only on a suspended thread. Calling it in any other state throws
-			// ThreadStateException.
-			if ( AnalysisThread.ThreadState == System.Threading.ThreadState.Suspended )
-			{
-				AnalysisThread.Resume();
-			}
 		}
 		/// <summary>
 		/// Listens for data from Pest controller class to update the progress bar.
@@ -2061,6 +2100,12 @@ namespace Lorsavel.Pest
 		/// <param name="type">The type of progress message either ongoing or completed.</param>
 		public void ProgressUpdate(string msg, int increment, TypeOfProgress type)
 		{
+			// The controller reports from AnalysisThread; the controls are set on the form's thread.
+			if ( InvokeRequired )
+			{
+				Invoke(new ProgressListener(ProgressUpdate), new object[] { msg, increment, type });
+				return;
+			}
 			if ( type == TypeOfProgress.Completed )
 			{
 				btnRun.Enabled = true;
@@ -2079,6 +2124,11 @@ namespace Lorsavel.Pest
 		/// <param name="ex">The error that occurred.</param>
 		public void HandleError( Exception ex )
 		{
+			if ( InvokeRequired )
+			{
+				Invoke(new ErrorListener(HandleError), new object[] { ex });
+				return;
+			}
 			MessageBox.Show(this, ex.Message, "Assess Congruence Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			// Any reported error also requests a stop through Abort.
 			StopAnalysis();  

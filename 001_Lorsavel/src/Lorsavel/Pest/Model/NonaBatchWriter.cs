@@ -59,10 +59,10 @@ namespace Lorsavel.Pest.Model
 							if(intVal < 10)
 								intValStr = "0"+intVal;
 							// Only the first replicate names a tree file; later ones append to it
-							// and the last one closes it with ksv/.
+							// and the last one closes it with ksv/, at once if it is the only one.
 							if(i == 0)
 							{
-								streamWriter.Write(outPrefix+intValStr+".tre;\t k0; cc [.;");
+								streamWriter.Write(outPrefix+intValStr+".tre;\t"+(argReplicates == 1 ? " ksv/;" : "")+" k0; cc [.;");
 							}
 							else if(i == (argReplicates - 1))
 							{

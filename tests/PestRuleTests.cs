@@ -37,6 +37,38 @@ namespace Tests
 			Assert.Equal(new[] { "1 England 4", "1 Brazil 4", "3 France 0" }, PestTests.Standings(Summary("all")));
 			Constants.iCurrSetting = 2;
 			Assert.Equal(new[] { "1 England 2", "1 Brazil 2", "3 France 0" }, PestTests.Standings(Summary("1")));
+
+			// Points, not wins, come first: with two a win, Brazil's four draws come before
+			// England's win and draw.
+			Pest.Fresh(Season + "INSERT INTO Stats (mID, compID, tID, otID, uID, ouID, Win, Draw, Loss, GoalsF, GoalsA, gsID) VALUES " +
+				"(4, 2, 2, 3, 2, 1, 0, 1, 0, 0, 0, 1), (4, 2, 3, 2, 1, 2, 0, 1, 0, 0, 0, 1), (5, 2, 2, 3, 2, 1, 0, 1, 0, 0, 0, 1), (5, 2, 3, 2, 1, 2, 0, 1, 0, 0, 0, 1)," +
+				"(6, 2, 2, 3, 2, 1, 0, 1, 0, 0, 0, 1), (6, 2, 3, 2, 1, 2, 0, 1, 0, 0, 0, 1), (7, 2, 1, 2, 1, 2, 1, 0, 0, 1, 0, 1), (7, 2, 2, 1, 2, 1, 0, 0, 1, 0, 1, 1);");
+			Constants.iCurrSetting = 2;
+			Assert.Equal(new[] { "1 Brazil 4", "2 England 3", "2 France 3" }, PestTests.Standings(Summary("2")));
+		}
+
+		[Fact]
+		public void ManagerStatisticsCountEachScorersGamesOnceInTheCompetition()
+		{
+			// ann's England draws bob's France and loses to cat's France in competition 1, and draws
+			// bob's Brazil in competition 2. Beckham scores once, Henry against ann twice.
+			Pest.Fresh("INSERT INTO Users (Login) VALUES ('cat');" +
+				"INSERT INTO Stats (mID, compID, tID, otID, uID, ouID, Win, Draw, Loss, GoalsF, GoalsA, yCards, rCards, gsID, keeperID) VALUES " +
+				"(1, 1, 1, 2, 1, 2, 0, 1, 0, 1, 1, 0, 0, 1, 3), (1, 1, 2, 1, 2, 1, 0, 1, 0, 1, 1, 0, 0, 1, 5), (2, 1, 1, 2, 1, 3, 0, 0, 1, 0, 1, 0, 0, 1, 3)," +
+				"(2, 1, 2, 1, 3, 1, 1, 0, 0, 1, 0, 0, 0, 1, 5), (3, 2, 1, 3, 1, 2, 0, 1, 0, 0, 0, 0, 0, 1, 3), (3, 2, 3, 1, 2, 1, 0, 1, 0, 0, 0, 0, 0, 1, 7);" +
+				"INSERT INTO Goals (mID, compID, pID, tID, uID) VALUES (1, 1, 1, 1, 1), (1, 1, 4, 2, 2), (2, 1, 4, 2, 3);");
+			using (frmStatsUser form = new frmStatsUser("1"))
+			{
+				Pest.Call(form, "frmStats_Load");
+				// Goals a game over ann's two England games in competition 1.
+				Assert.Equal(new[] { "D. Beckham" }, Pest.Items(form, "lstPlayerG"));
+				Assert.Equal(new[] { " 0.500" }, Pest.Items(form, "lstGPct"));
+				Pest.Get<System.Windows.Forms.ComboBox>(form, "cmbStandings").SelectedIndex = 1;	// opponent teams
+				Assert.Equal(new[] { "T. Henry" }, Pest.Items(form, "lstPlayerG"));
+				Assert.Equal(new[] { " 1.000" }, Pest.Items(form, "lstGPct"));
+				Pest.Get<System.Windows.Forms.ComboBox>(form, "cmbStandings").SelectedIndex = 3;	// opponent teams with their managers
+				Assert.Equal(new[] { "France (bob)", "France (cat)" }, Array.ConvertAll(Pest.Items(form, "lstTeamUserG"), t => t.Trim()).OrderedCopy());
+			}
 		}
 
 		[Fact]

@@ -110,6 +110,9 @@ namespace Tests
 				Pest.Get<TextBox>(form, "m_txtCompName").Text = "Shield";
 				Pest.Get<TextBox>(form, "m_txtWins").Text = "1";
 				Assert.Equal(new[] { "Wins must be worth more than a draw!" }, Pest.Answering(() => Pest.Call(form, "m_btnAddOK_Click")));
+				Pest.Get<TextBox>(form, "m_txtWins").Text = "3";
+				Pest.Get<TextBox>(form, "m_txtInjuryS").Text = "x";
+				Assert.Equal(new[] { "Settings must be whole numbers!" }, Pest.Answering(() => Pest.Call(form, "m_btnAddOK_Click")));
 				Assert.Equal(2L, Pest.Query(file, "SELECT COUNT(*) FROM Competition"));
 			}
 		}
@@ -152,7 +155,13 @@ namespace Tests
 			SaveMatch();
 			using (frmCompetition_old form = new frmCompetition_old())
 			{
-				Pest.Call(form, "frmCompetition_Load");
+				// Before a competition is chosen its queries run cleanly and find nothing.
+				TextWriter console = Console.Out;
+				StringWriter log = new StringWriter();
+				Console.SetOut(log);
+				try { Pest.Call(form, "frmCompetition_Load"); }
+				finally { Console.SetOut(console); }
+				Assert.Equal("", log.ToString());
 				Choose(form, "m_cmbComp", 0);
 				Assert.Equal("Brazil".PadRight(20) + "1 \n" + "England".PadRight(20) + "1 (p)\n\n", Pest.Text(form, "lblRecentScore"));
 				string[] scorers = Pest.Text(form, "lblScorer").Split('\n');
@@ -178,7 +187,7 @@ namespace Tests
 		[Fact]
 		public void GameStatisticsShowTheMatch()
 		{
-			SaveMatch();
+			string file = SaveMatch();
 			using (frmGameStat form = new frmGameStat("1"))
 			{
 				Pest.Call(form, "frmEditNational_Load");
@@ -190,6 +199,14 @@ namespace Tests
 				Assert.Equal(new[] { "David Beckham" }, Pest.Items(form, "lstY2"));
 				Assert.Equal(new[] { "Michael Owen" }, Pest.Items(form, "lstR2"));
 				Assert.Empty(Pest.Items(form, "lstY1"));
+			}
+			// A side whose keeper is not among the players leaves its keeper blank.
+			Pest.Query(file, "UPDATE Stats SET keeperID = NULL WHERE sID = 2");
+			using (frmGameStat form = new frmGameStat("1"))
+			{
+				Pest.Call(form, "frmEditNational_Load");
+				Assert.Equal(new[] { "Brazil", "England", "Dida", "" },
+					new[] { Pest.Text(form, "lblTeam1"), Pest.Text(form, "lblTeam2"), Pest.Text(form, "lblKeeper1"), Pest.Text(form, "lblKeeper2") });
 			}
 		}
 
@@ -316,11 +333,18 @@ namespace Tests
 				Pest.Call(form, "ScrollablePanel_DragDrop", bracket.ScrollablePanel, new DragEventArgs(new DataObject("bob"), 0, slot.X, slot.Y, DragDropEffects.Move, DragDropEffects.Move));
 				Assert.Equal("bob", bracket[3, 0].DisplayText);
 				Assert.Equal("", bracket[2, 0].DisplayText);
+				// A name dragged in over the first slot may be dropped there.
+				Point first = bracket.PointToScreen(bracket.ScrollablePanel.PointPanelToGrid(new Point(5, bracket.Rows[0].Height + bracket.Rows[1].Height / 2)));
+				DragEventArgs enter = new DragEventArgs(new DataObject("ann"), 0, first.X, first.Y, DragDropEffects.Move, DragDropEffects.None);
+				Pest.Call(form, "ScrollablePanel_DragEnter", bracket.ScrollablePanel, enter);
+				Assert.Equal(DragDropEffects.Move, enter.Effect);
 
 				Pest.Get<TextBox>(form, "m_txtPlayers").Text = "5";
 				Assert.Equal(new[] { 9, 8 }, new[] { bracket.RowsCount, bracket.ColumnsCount });
 				Pest.Get<TextBox>(form, "m_txtPlayers").Text = "2";
 				Assert.Equal(new[] { 3, 4 }, new[] { bracket.RowsCount, bracket.ColumnsCount });
+				// The users are listed once however often the bracket is rebuilt.
+				Assert.Equal(3, users.RowsCount);
 			}
 		}
 

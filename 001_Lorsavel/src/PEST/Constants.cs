@@ -242,9 +242,9 @@ namespace PEST
 		{
 			string str;
 			int dig = x % 10;
-			// Any number from 10 to 19 takes "th", so 11, 12 and 13 avoid "st", "nd" and "rd"; 111
-			// gives "111st" because only x / 10 is tested.
-			if (x / 10 == 1) str = "th";
+			// Any number ending in 10 to 19 takes "th", so 11, 12, 13 and 111 avoid "st", "nd"
+			// and "rd".
+			if (x % 100 / 10 == 1) str = "th";
 			else if (dig == 1) str = "st";
 			else if (dig == 2) str = "nd";
 			else if (dig == 3) str = "rd";
@@ -318,11 +318,11 @@ namespace PEST
 				int index = Math.Max(0, lstPool.SelectedIndex);
 				if (lstPool.Items.Count > 0)
 				{
-					// Starts just after the current selection and wraps to it, so repeated
-					// searches step through matches; the item at index itself is never tested, so
-					// a match only there is reported as not found.
-					for (int i=(index+1) % lstPool.Items.Count; i!=index; i=(i+1) % lstPool.Items.Count)
+					// Starts just after the current selection and wraps round to it, so repeated
+					// searches step through matches; the item at index is tested last.
+					for (int n=1; n<=lstPool.Items.Count; n++)
 					{
+						int i = (index+n) % lstPool.Items.Count;
 						string cand = lstPool.Items[i].ToString().Trim().ToLower();
 						if (cand.IndexOf(search)>=0)
 						{

@@ -155,16 +155,15 @@ namespace PEST
             s.WriteLine("<td><b>YC</b></td>");
             s.WriteLine("<td><b>RC</b></td>");
             s.WriteLine("</tr>");
+            // Points come from the settings, so changing PointsWin or PointsDraw alters the
+            // order, the points column and the tied ranks without touching the stored stats.
+            int pointsWin = Convert.ToInt16(Constants.GetSettings()["PointsWin"]);
+            int pointsDraw = Convert.ToInt16(Constants.GetSettings()["PointsDraw"]);
             query = String.Format("SELECT TeamName, S.*, ColorB, ColorF FROM (SELECT Count(*) as C, Sum(Win) as W, " +
                  "Sum(Draw) as D, Sum(Loss) as L, Sum(GoalsF) as GF, Sum(GoalsA) as GA, Sum(yCards) as YC, " +
                  "Sum(rCards) as RC, tID FROM Stats AS S WHERE compID{0} GROUP BY tID) S, Teams T WHERE S.tid = T.tID " +
-                 "ORDER BY W DESC, D DESC, L, GF DESC, GA", comparisson);
-            s_list = Constants.PESTDB.GetSQLView(query);
-
-            // Points come from the settings, so changing PointsWin or PointsDraw alters both the
-            // points column and the tied ranks without touching the stored stats.
-            int pointsWin = Convert.ToInt16(Constants.GetSettings()["PointsWin"]);
-            int pointsDraw = Convert.ToInt16(Constants.GetSettings()["PointsDraw"]);
+                 "ORDER BY W * ? + D * ? DESC, W DESC, D DESC, L, GF DESC, GA", comparisson);
+            s_list = Constants.PESTDB.GetSQLView(query, pointsWin, pointsDraw);
             int previousPoints = 0, divisionPoints = 0;
             for (i = 0; i < s_list.Count; i++)
             {
@@ -175,8 +174,8 @@ namespace PEST
                 int points = w * pointsWin + d * pointsDraw;
                 // Teams level on points share the rank of the first of them, and the next distinct
                 // total jumps to its row position. Example: points 9, 9, 6 give ranks 1, 1, 3.
-                // Ties are judged on points alone, while the query orders by wins, draws, losses
-                // and goals. The first row is ranked 1 even with no points.
+                // The query orders by points, then wins, draws, losses and goals. The first row is
+                // ranked 1 even with no points.
                 if (points != previousPoints || i == 0)
                     divisionPoints = i + 1;
                 previousPoints = points;

@@ -876,10 +876,12 @@ namespace PEST
 				"GameDateTime, T1.TeamName as Home, T2.TeamName as Opponent, " +
 				"GoalsF, GoalsA, gsID FROM " + 
 				"Stats, Teams T1, Teams T2 WHERE " +
-				"compID=" + this.m_sCompID + " AND " +
+				"compID=? AND " +
 				"Stats.tID = T1.tID AND Stats.otID = T2.tID " +
 				"ORDER BY mID DESC, sID DESC");
-			System.Data.DataView dvStats = Constants.PESTDB.GetSQLView(sSQL);
+			// The competition goes to the '?' marks; before one is selected it is null, which
+			// matches no rows.
+			System.Data.DataView dvStats = Constants.PESTDB.GetSQLView(sSQL, this.m_sCompID);
 			lblRecentScore.Text = "";
 			// Only odd rows are read, at indices 1, 3, 5, 7 and 9, so at most five scores are
 			// listed and row 0 and every even row are skipped.
@@ -922,10 +924,10 @@ namespace PEST
 			Constants.PESTDB.ClearTable(sSQL);
 
 			sSQL = String.Format("SELECT TOP 7 * FROM Players P, " + 
-				"(SELECT pID, tID, COUNT(*) as Gs FROM Goals G WHERE compID=" + 
-				this.m_sCompID + " GROUP BY pID, tID) G WHERE P.pID = G.pID " +
+				"(SELECT pID, tID, COUNT(*) as Gs FROM Goals G WHERE compID=?" + 
+				" GROUP BY pID, tID) G WHERE P.pID = G.pID " +
 				"ORDER BY Gs DESC");
-			dvStats = Constants.PESTDB.GetSQLView(sSQL);
+			dvStats = Constants.PESTDB.GetSQLView(sSQL, this.m_sCompID);
 
 			lblScorer.Text = "";
 			// With no goals recorded the label stays empty.
@@ -1037,13 +1039,27 @@ namespace PEST
 			}
 
 			// A name already in the list is allowed only when it is the selected competition's own
-			// name, so an existing entry can be saved without being renamed.
+			// name, so an existing entry can be saved without being renamed; in add mode (the
+			// group disabled) no name in the list is allowed.
 			if (this.m_cmbComp.Items.Contains(this.m_txtCompName.Text)
-				&& (m_cmbComp.SelectedIndex < 0 || !m_txtCompName.Text.Equals
+				&& (!m_grpCompetition.Enabled || m_cmbComp.SelectedIndex < 0 || !m_txtCompName.Text.Equals
 					(m_cmbComp.Items[m_cmbComp.SelectedIndex].ToString())))
 			{
 				MessageBox.Show(this, "Such name already exists!", "Error");
 				this.m_txtCompName.Text = "";
+				return false;
+			}
+
+			// Every setting is a whole number, as the save converts each one.
+			short setting;
+			if (!short.TryParse(m_txtWins.Text.Trim(), out setting)		||
+				!short.TryParse(m_txtDraws.Text.Trim(), out setting)	||
+				!short.TryParse(m_txtYC.Text.Trim(), out setting)		||
+				!short.TryParse(m_txtRC.Text.Trim(), out setting)		||
+				!short.TryParse(m_txtInjuryM.Text.Trim(), out setting)	||
+				!short.TryParse(m_txtInjuryS.Text.Trim(), out setting))
+			{
+				MessageBox.Show(this, "Settings must be whole numbers!", "Error");
 				return false;
 			}
 

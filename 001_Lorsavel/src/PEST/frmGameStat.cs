@@ -548,12 +548,16 @@ namespace PEST
 					gName = tId + " " + gName;
 				lblKeeper1.Text = gName;
 				
-				// The second Stats row is read as the away side, so this relies on the match query
-				// returning at least two rows ordered by sID, home first.
-				tId = dv[1]["FirstName"].ToString();
-				gName = dv[1]["LastName"].ToString();
-				if(!tId.Equals(""))
-					gName = tId + " " + gName;
+				// The second Stats row, ordered by sID, is read as the away side. A side whose
+				// keeper is not among the players gives no row, and its keeper is left blank.
+				gName = "";
+				if(dv.Count > 1)
+				{
+					tId = dv[1]["FirstName"].ToString();
+					gName = dv[1]["LastName"].ToString();
+					if(!tId.Equals(""))
+						gName = tId + " " + gName;
+				}
 				lblKeeper2.Text = gName;
 				
 
@@ -573,7 +577,7 @@ namespace PEST
 					this.m_grpHome.ForeColor = c;
 				}
 
-				if(!(dv[1]["colorB"] is DBNull))
+				if(dv.Count > 1 && !(dv[1]["colorB"] is DBNull))
 				{
 					double bgColor = Convert.ToDouble(dv[1]["colorB"]);
 					double fgColor = Convert.ToDouble(dv[1]["colorF"]);

@@ -164,8 +164,9 @@ namespace PEST
 			grid1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			grid1.ColumnsCount = 1;
 
-			// MakeTable runs again on each valid player-count edit, so this inserts another header
-			// row and the users again on each call.
+			// MakeTable runs again on each valid player-count edit, so the users list is emptied
+			// before its header row and the users are inserted again.
+			grid1.Rows.RemoveRange(0, grid1.RowsCount);
 			grid1.Rows.Insert(0);
 			
 			grid1[0,0] = new SourceGrid2.Cells.Real.ColumnHeader("Users");
@@ -182,6 +183,8 @@ namespace PEST
 			grid1.AutoSize();
 			grid1.Width = grid1.Columns[0].Width+20;
 
+			// Each handler is taken off before it is added, so a rebuild leaves one of each.
+			grid1.ScrollablePanel.MouseDown -= new MouseEventHandler(grid1Scrollable_MouseDown);
 			grid1.ScrollablePanel.MouseDown += new MouseEventHandler(grid1Scrollable_MouseDown);
 
 			// One header row plus a row per first-round slot; each round takes two columns, so 4
@@ -201,6 +204,10 @@ namespace PEST
 			}
 
 			grid2.ScrollablePanel.AllowDrop = true;
+			grid2.ScrollablePanel.DragEnter-=new DragEventHandler(ScrollablePanel_DragEnter);
+			grid2.ScrollablePanel.DragDrop-=new DragEventHandler(ScrollablePanel_DragDrop);
+			grid2.ScrollablePanel.DragOver-=new DragEventHandler(ScrollablePanel_DragOver);
+			grid2.ScrollablePanel.DragLeave-=new EventHandler(ScrollablePanel_DragLeave);
 			grid2.ScrollablePanel.DragEnter+=new DragEventHandler(ScrollablePanel_DragEnter);
 			grid2.ScrollablePanel.DragDrop+=new DragEventHandler(ScrollablePanel_DragDrop);
 			grid2.ScrollablePanel.DragOver+=new DragEventHandler(ScrollablePanel_DragOver);
@@ -239,9 +246,8 @@ namespace PEST
 		private void ScrollablePanel_DragEnter(object sender, DragEventArgs e)
 		{
 			SourceGrid2.Position p = grid2.PositionAtPoint(grid2.PointToClient(new Point(e.X, e.Y)));
-			// Unlike DragOver and DragDrop, this also rejects row 1, so a drag that enters
-			// straight onto the first slot shows no drop effect.
-			if (e.Data.GetDataPresent(typeof(string)) && !p.IsEmpty() && p.Row > 1 && p.Column ==0)
+			// As in DragOver and DragDrop, any slot row below the header takes the drop.
+			if (e.Data.GetDataPresent(typeof(string)) && !p.IsEmpty() && p.Row > 0 && p.Column ==0)
 				e.Effect = DragDropEffects.Move;
 		}
 

@@ -723,12 +723,12 @@ namespace PEST
 						 "Sum(yCards) As YC, Sum(rCards) As RC " +
 						"FROM (SELECT S.*, T.* FROM Stats S, Teams T WHERE compID" + m_compID + " AND S.tID=T.tID AND S.uID = "+sExclID+csFilter+
 						" ) GROUP BY TeamName " +
-						"ORDER BY Sum(Win) DESC, Sum(Draw) DESC, Sum(Loss), Sum(GoalsF) DESC, Sum(GoalsA)";
+						"ORDER BY Sum(Win) * 3 + Sum(Draw) DESC, Sum(Win) DESC, Sum(Draw) DESC, Sum(Loss), Sum(GoalsF) DESC, Sum(GoalsA)";
 
 					sSqlG = "SELECT FIRSTNAME, LASTNAME, TEAMNAME as Plyr, Gs, GPs " +
 						"FROM Players P, Teams T, (SELECT pID, tID, COUNT(*) as Gs FROM Goals WHERE compID" + m_compID + " AND uID = "+sExclID+" AND mID IN "+
 						" (SELECT mID FROM Stats WHERE uID = "+sExclID+" ) GROUP BY pID, tID) As Gls, "+
-						"(SELECT tID, COUNT(*) as GPs FROM Stats WHERE uID = "+sExclID+" Group by tID ORDER BY COUNT(*) DESC) as GP "+
+						"(SELECT tID, COUNT(*) as GPs FROM Stats WHERE compID" + m_compID + " AND uID = "+sExclID+" Group by tID ORDER BY COUNT(*) DESC) as GP "+
 						"WHERE Gls.pID = P.pID AND Gls.tID = T.tID AND T.tID = GP.tID "+csFilter+"ORDER BY Gs DESC ";
 					sSqlYC = "SElECT TOP 5 FIRSTNAME, LASTNAME, TeamName As plyr, YCs "+
 						"FROM Players P, Teams T, "+
@@ -747,12 +747,12 @@ namespace PEST
 						 "Sum(yCards) As YC, Sum(rCards) As RC " +
 						 "FROM (SELECT S.*, T.* FROM Stats S, Teams T WHERE compID" + m_compID + " AND S.otID=T.tID AND S.uID = "+sExclID+csFilter+
 						" ) GROUP BY TeamName " +
-						"ORDER BY Sum(Win) DESC, Sum(Draw) DESC, Sum(Loss), Sum(GoalsF) DESC, Sum(GoalsA)";
+						"ORDER BY Sum(Win) * 3 + Sum(Draw) DESC, Sum(Win) DESC, Sum(Draw) DESC, Sum(Loss), Sum(GoalsF) DESC, Sum(GoalsA)";
 					
 					sSqlG = "SELECT FIRSTNAME, LASTNAME, TEAMNAME as Plyr, Gs, GPs " +
 						"FROM Players P, Teams T, (SELECT pID, tID, COUNT(*) as Gs FROM Goals WHERE compID" + m_compID + " AND uID <> "+sExclID+" AND mID IN "+
 						" (SELECT mID FROM Stats WHERE compID" + m_compID + " AND ouID = "+sExclID+" ) GROUP BY pID, tID) As Gls, "+
-						"(SELECT tID, uID, COUNT(*) as GPs FROM Stats WHERE compID" + m_compID + " AND uID <> "+sExclID+" Group by tID, uID ORDER BY COUNT(*) DESC) as GP "+
+						"(SELECT tID, COUNT(*) as GPs FROM Stats WHERE compID" + m_compID + " AND uID <> "+sExclID+" Group by tID ORDER BY COUNT(*) DESC) as GP "+
 						"WHERE Gls.pID = P.pID AND Gls.tID = T.tID AND T.tID = GP.tID "+csFilter+"ORDER BY Gs DESC ";
 					sSqlYC = "SELECT TOP 5 FIRSTNAME, LASTNAME, TEAMNAME as Plyr, YCs "+
 						"FROM Players P, Teams T, "+
@@ -772,7 +772,7 @@ namespace PEST
 						 "Sum(yCards) As YC, Sum(rCards) As RC " +
 						 "FROM (SELECT S.*, U.* FROM Stats S, Users U WHERE compID" + m_compID + " AND S.ouID=U.uID AND S.uID = "+sExclID+
 						" ) GROUP BY Login " +
-						"ORDER BY Sum(Win) DESC, Sum(Draw) DESC, Sum(Loss), Sum(GoalsF) DESC, Sum(GoalsA)";
+						"ORDER BY Sum(Win) * 3 + Sum(Draw) DESC, Sum(Win) DESC, Sum(Draw) DESC, Sum(Loss), Sum(GoalsF) DESC, Sum(GoalsA)";
 
 					sSqlG = "SELECT FIRSTNAME, LASTNAME, Login as Plyr, Gs, GPs " +
 						"FROM Players P, Users U, (SELECT pID, uID, COUNT(*) as Gs FROM Goals, Teams T WHERE compID" + m_compID + " AND T.tID = Goals.tID "+csFilter+" AND uID <> "+sExclID+" AND mID IN "+
@@ -797,7 +797,7 @@ namespace PEST
 						"Sum(yCards) As YC, Sum(rCards) As RC " +
 						"FROM (SELECT S.*, Login, TeamName FROM Stats S, Users U, Teams T WHERE compID" + m_compID + " AND S.ouID=U.uID AND S.otID=T.tID AND S.uID = " + sExclID+csFilter+
 						" ) GROUP BY TeamName & ' (' & Login & ')' " +
-						"ORDER BY Sum(Win) DESC, Sum(Draw) DESC, Sum(Loss), Sum(GoalsF) DESC, Sum(GoalsA)";
+						"ORDER BY Sum(Win) * 3 + Sum(Draw) DESC, Sum(Win) DESC, Sum(Draw) DESC, Sum(Loss), Sum(GoalsF) DESC, Sum(GoalsA)";
 						
 					sSqlG = " SELECT FIRSTNAME, LASTNAME, TeamName & ' (' & Login & ')' as Plyr, Gs, GPs " +
 							"FROM Players P, Users U, Teams T,"+
@@ -805,7 +805,7 @@ namespace PEST
 						" (SELECT mID FROM Stats WHERE compID" + m_compID + " AND ouID = "+sExclID+" ) GROUP BY pID, uID, tID ) as Gls, "+
 						"(SELECT uID, tID, COUNT(*) as GPs FROM Stats WHERE compID" + m_compID + " AND uID <> "+sExclID+" "+
 						"Group by tID, uID ORDER BY COUNT(*) DESC ) as GP "+
-						"WHERE P.pID = Gls.PID AND T.tID = Gls.tID AND U.uID = Gls.uID AND GP.tID = T.tID "+
+						"WHERE P.pID = Gls.PID AND T.tID = Gls.tID AND U.uID = Gls.uID AND GP.tID = T.tID AND GP.uID = U.uID "+
 						"ORDER BY Gs DESC";
 						
 					sSqlYC = "SELECT TOP 5 FIRSTNAME, LASTNAME, TeamName & ' (' & Login & ')' as Plyr, YCs "+
@@ -898,10 +898,10 @@ namespace PEST
 				// least 1.
 				double PCT = Math.Round((System.Convert.ToDouble(standings[i][2])/System.Convert.ToDouble(standings[i][1])),3);
 				string sPct = Constants.PercenttoString(PCT);
-            // Rows arrive sorted by wins, draws and losses, and the rank changes only when the
-            // points change, so equal points share a rank and the next different total takes its
-            // row position: 10, 10, 7 points rank 1, 1, 3. The first row is ranked 1 even with no
-            // points.
+            // Rows arrive sorted by points, then wins, draws and losses, and the rank changes only
+            // when the points change, so equal points share a rank and the next different total
+            // takes its row position: 10, 10, 7 points rank 1, 1, 3. The first row is ranked 1
+            // even with no points.
             if(iPoints != prevPtsRank || tIndex == 0)
             {
                 rank = tIndex+1;

@@ -56,6 +56,28 @@ namespace Tests
 		}
 
 		/// <summary>
+		/// A control whose events have no connection point yet, as the grid's event provider is
+		/// handed one by the runtime.
+		/// </summary>
+#pragma warning disable 618
+		class Unconnected : System.Runtime.InteropServices.UCOMIConnectionPointContainer
+		{
+			public void EnumConnectionPoints(out System.Runtime.InteropServices.UCOMIEnumConnectionPoints points) { points = null; }
+			public void FindConnectionPoint(ref Guid id, out System.Runtime.InteropServices.UCOMIConnectionPoint point) { point = null; }
+		}
+#pragma warning restore 618
+
+		[Fact]
+		public void RemovingAGridHandlerNeverAddedDoesNothing()
+		{
+			Type provider = typeof(BECONTROLSLib.BEDataGrid).Assembly.GetType("BECONTROLSLib._IBEDataGridEvents_EventProvider");
+			object events = Activator.CreateInstance(provider, new Unconnected());
+			foreach (System.Reflection.MethodInfo remove in provider.GetMethods())
+				if (remove.Name.StartsWith("remove_"))
+					remove.Invoke(events, new object[] { null });
+		}
+
+		/// <summary>
 		/// The words of the exception's text, as its runtime spells them, that are among those given.
 		/// </summary>
 		static string[] Named(Exception e, params string[] words)

@@ -189,9 +189,9 @@ namespace BECONTROLSLib {
             System.Threading.Monitor.Enter(this);
             try {
                 int len;
-                // If every subscriber was removed earlier, m_aEventSinkHelpers is null here, so a
-                // remove with no live subscription dereferences a null list.
-                len = m_aEventSinkHelpers.Count;
+                // Before the first add, or once every subscriber was removed, there is no list, and
+                // a remove does nothing.
+                len = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 // Only the first sink whose delegate equals OldDelegate is removed and unadvised;
                 // if the same delegate was added twice, the second remains connected until another
                 // remove. A delegate never added leaves everything unchanged.
@@ -251,7 +251,7 @@ namespace BECONTROLSLib {
             System.Threading.Monitor.Enter(this);
             try {
                 int len;
-                len = m_aEventSinkHelpers.Count;
+                len = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < len; i = (i + 1)) {
                     _IBEDataGridEvents_SinkHelper sink;
                     sink = ((_IBEDataGridEvents_SinkHelper)(m_aEventSinkHelpers[i]));
@@ -301,7 +301,7 @@ namespace BECONTROLSLib {
             System.Threading.Monitor.Enter(this);
             try {
                 int len;
-                len = m_aEventSinkHelpers.Count;
+                len = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < len; i = (i + 1)) {
                     _IBEDataGridEvents_SinkHelper sink;
                     sink = ((_IBEDataGridEvents_SinkHelper)(m_aEventSinkHelpers[i]));
@@ -351,7 +351,7 @@ namespace BECONTROLSLib {
             System.Threading.Monitor.Enter(this);
             try {
                 int len;
-                len = m_aEventSinkHelpers.Count;
+                len = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < len; i = (i + 1)) {
                     _IBEDataGridEvents_SinkHelper sink;
                     sink = ((_IBEDataGridEvents_SinkHelper)(m_aEventSinkHelpers[i]));
@@ -401,7 +401,7 @@ namespace BECONTROLSLib {
             System.Threading.Monitor.Enter(this);
             try {
                 int len;
-                len = m_aEventSinkHelpers.Count;
+                len = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < len; i = (i + 1)) {
                     _IBEDataGridEvents_SinkHelper sink;
                     sink = ((_IBEDataGridEvents_SinkHelper)(m_aEventSinkHelpers[i]));
@@ -451,7 +451,7 @@ namespace BECONTROLSLib {
             System.Threading.Monitor.Enter(this);
             try {
                 int len;
-                len = m_aEventSinkHelpers.Count;
+                len = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < len; i = (i + 1)) {
                     _IBEDataGridEvents_SinkHelper sink;
                     sink = ((_IBEDataGridEvents_SinkHelper)(m_aEventSinkHelpers[i]));
@@ -501,7 +501,7 @@ namespace BECONTROLSLib {
             System.Threading.Monitor.Enter(this);
             try {
                 int len;
-                len = m_aEventSinkHelpers.Count;
+                len = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < len; i = (i + 1)) {
                     _IBEDataGridEvents_SinkHelper sink;
                     sink = ((_IBEDataGridEvents_SinkHelper)(m_aEventSinkHelpers[i]));
@@ -551,7 +551,7 @@ namespace BECONTROLSLib {
             System.Threading.Monitor.Enter(this);
             try {
                 int len;
-                len = m_aEventSinkHelpers.Count;
+                len = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < len; i = (i + 1)) {
                     _IBEDataGridEvents_SinkHelper sink;
                     sink = ((_IBEDataGridEvents_SinkHelper)(m_aEventSinkHelpers[i]));
@@ -601,7 +601,7 @@ namespace BECONTROLSLib {
             System.Threading.Monitor.Enter(this);
             try {
                 int len;
-                len = m_aEventSinkHelpers.Count;
+                len = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < len; i = (i + 1)) {
                     _IBEDataGridEvents_SinkHelper sink;
                     sink = ((_IBEDataGridEvents_SinkHelper)(m_aEventSinkHelpers[i]));

@@ -103,9 +103,20 @@ namespace Tests
 			DBWrapper.DBWrapper db = Lanlarel();
 			Assert.False(db.LoadTable("SELECT * FROM Nowhere", "Nowhere"));
 			Assert.Equal(0, db.Count);
-			Assert.Null(db.GetSQLTable("SELECT Nothing FROM Players"));
-			// A database file that is not there does not open, so nothing loads from it.
-			Assert.False(new DBWrapper.DBWrapper("C:\\Backup\\Nowhere.mdb", "").LoadTable("SELECT * FROM Players", "Players"));
+			DataTable failed = db.GetSQLTable("SELECT Nothing FROM Players");
+			Assert.Equal(new[] { 0, 0 }, new[] { failed.Rows.Count, failed.Columns.Count });
+			// A database file that is not there does not open, and the wrapper says so.
+			Assert.Throws<FileNotFoundException>(() => new DBWrapper.DBWrapper("C:\\Backup\\Nowhere.mdb", ""));
+		}
+
+		[Fact]
+		public void AFailedStatementLeavesNoTransactionOpen()
+		{
+			DBWrapper.DBWrapper db = Lanlarel();
+			db.ExecuteSQL("UPDATE Nowhere SET Jersey = 9");
+			db.ExecuteSQL("UPDATE Players SET Jersey = 9 WHERE LastName = 'Owen'");
+			DataTable owen = new DBWrapper.DBWrapper("C:\\Backup\\Dev\\LANLAREL\\database\\LANLAREL.mdb", "").GetSQLTable("SELECT Jersey FROM Players WHERE LastName = 'Owen'");
+			Assert.Equal(9L, owen.Rows[0]["Jersey"]);
 		}
 
 		[Fact]

@@ -55,19 +55,16 @@ namespace DBWrapper
 		
 		} 
 
+		/// <summary>
+		/// A database that does not open (a missing file, a wrong password) throws here, so the
+		/// constructor fails instead of giving a wrapper with no connection.
+		/// </summary>
 		private void Connect()
 		{
 		
-			try 
-			{
-				conn = new ADODB.Connection();
-				string conn_string = string.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0}",DB_PATH);					
-				conn.Open(conn_string,"",pwd,-1);
-				
-			}
-			catch (Exception)
-			{
-			}
+			conn = new ADODB.Connection();
+			string conn_string = string.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0}",DB_PATH);					
+			conn.Open(conn_string,"",pwd,-1);
 		}
 
 		private ADODB.Recordset GetRecordSet (string sql, object[] values)
@@ -215,10 +212,11 @@ namespace DBWrapper
 			try 
 			{
 			   // The SQL text itself is the cache key. Removing it first makes every call query
-			   // the database again instead of returning cached rows.
+			   // the database again instead of returning cached rows. A query that fails gives
+			   // the empty table.
 			   ClearTable(sql);
-			   LoadTable (sql, sql, values);
-			   dt =  GetTable  (sql);				
+			   if (LoadTable (sql, sql, values))
+				   dt =  GetTable  (sql);				
 			}
 			catch (Exception ex)
 			{
@@ -236,9 +234,11 @@ namespace DBWrapper
 
 		public void ExecuteSQL(string sql, params object[] values)
 		{
+			bool inTrans = false;
 			try 
 			{
 				conn.BeginTrans();
+				inTrans = true;
 				Object obj;
 				Object parameters = Type.Missing;
 				if (values.Length == 0)
@@ -246,11 +246,16 @@ namespace DBWrapper
 				else
 					NewCommand(sql, values).Execute(out obj, ref parameters, -1);
 				conn.CommitTrans();
+				inTrans = false;
 				conn.BeginTrans();
 				conn.CommitTrans();		
 			}
 			catch (Exception ex)
 			{
+				// A statement that fails is rolled back, so the shared connection is not left
+				// inside its transaction.
+				if (inTrans)
+					conn.RollbackTrans();
 				Console.WriteLine(ex.Message);
 				Console.WriteLine(" DBWrapper - ExecuteSQL : SQL:\"{0}\"", sql);
 			}

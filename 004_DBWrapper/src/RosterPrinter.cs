@@ -15,8 +15,7 @@ namespace DBWrapper
 
 			string sql = "SELECT * FROM Players P, LookupPositions POS, Teams T WHERE POS.posID=P.posID AND T.tid=P.Nation";
 			DataTable dt = db.GetSQLTable(sql);
-			// GetSQLTable can return null when the query fails, because the failed table is never
-			// added to the cache.
+			// A query that fails gives an empty table, and nothing is listed.
 			if (dt!=null) 
 			{
 				for(int row=0;  row < dt.Rows.Count ; row++)

@@ -64,6 +64,12 @@ namespace ADODB
 			Transaction = null;
 		}
 
+		public void RollbackTrans()
+		{
+			Transaction.Rollback();
+			Transaction = null;
+		}
+
 		public Recordset Execute(string CommandText, out object RecordsAffected, int Options)
 		{
 			RecordsetClass rs = new RecordsetClass();

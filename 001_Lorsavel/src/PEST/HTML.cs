@@ -245,16 +245,7 @@ namespace PEST
                     divisionPoints = i + 1;
                 previousPoints = goals;
 
-                if (s_list[i]["colorB"] is System.DBNull)
-                {
-                    colorBG = 2.55255255e8;
-                    colorFG = 0.0;
-                }
-                else
-                {
-                    colorBG = Convert.ToInt32(s_list[i]["colorB"]);
-                    colorFG = Convert.ToInt32(s_list[i]["colorF"]);
-                }
+                TeamColors(s_list[i], out colorBG, out colorFG);
                 color = Constants.ParseColors(colorBG);
                 s.WriteLine("<tr bgcolor=\"#" + color + "\">");
                 color = Constants.ParseColors(colorFG);

@@ -42,53 +42,54 @@ namespace BECONTROLSLib {
         }
 
         /// <summary>
-        /// The four integers are passed through unchanged, in the order the control supplies them.
+        /// The cell and the pixel position are passed through unchanged, in the order the control
+        /// supplies them.
         /// </summary>
-        public void OnMouseDownPixel(int a, int b, int c, int d) {
+        public void OnMouseDownPixel(int row, int col, int x, int y) {
             if (m_OnMouseDownPixelDelegate != null) {
-                m_OnMouseDownPixelDelegate(a, b, c, d);
+                m_OnMouseDownPixelDelegate(row, col, x, y);
             }
         }
 
-        public void OnMouseUp(int a, int b) {
+        public void OnMouseUp(int row, int col) {
             if (m_OnMouseUpDelegate != null) {
-                m_OnMouseUpDelegate(a, b);
+                m_OnMouseUpDelegate(row, col);
             }
         }
 
-        public void OnMouseDown(int a, int b) {
+        public void OnMouseDown(int row, int col) {
             if (m_OnMouseDownDelegate != null) {
-                m_OnMouseDownDelegate(a, b);
+                m_OnMouseDownDelegate(row, col);
             }
         }
 
-        public void OnHeaderClick(int a) {
+        public void OnHeaderClick(int col) {
             if (m_OnHeaderClickDelegate != null) {
-                m_OnHeaderClickDelegate(a);
+                m_OnHeaderClickDelegate(col);
             }
         }
 
-        public void OnDrop(int a, int b) {
+        public void OnDrop(int row, int col) {
             if (m_OnDropDelegate != null) {
-                m_OnDropDelegate(a, b);
+                m_OnDropDelegate(row, col);
             }
         }
 
-        public void OnDragStart(int a, int b) {
+        public void OnDragStart(int row, int col) {
             if (m_OnDragStartDelegate != null) {
-                m_OnDragStartDelegate(a, b);
+                m_OnDragStartDelegate(row, col);
             }
         }
 
-        public void OnRowDblClick(int a, int b) {
+        public void OnRowDblClick(int nRow, int nCol) {
             if (m_OnRowDblClickDelegate != null) {
-                m_OnRowDblClickDelegate(a, b);
+                m_OnRowDblClickDelegate(nRow, nCol);
             }
         }
 
-        public void OnRowClick(int a, int b) {
+        public void OnRowClick(int nRow, int nColumn) {
             if (m_OnRowClickDelegate != null) {
-                m_OnRowClickDelegate(a, b);
+                m_OnRowClickDelegate(nRow, nColumn);
             }
         }
 
@@ -123,7 +124,7 @@ namespace BECONTROLSLib {
         /// </summary>
         private void Init() {
             UCOMIConnectionPoint pCP = null;
-            System.Guid g3 = new System.Guid(new byte[] {
+            System.Guid eventsIid = new System.Guid(new byte[] {
                         64,
                         157,
                         148,
@@ -143,7 +144,7 @@ namespace BECONTROLSLib {
             // The connection point is found by the interface ID of the grid's event interface,
             // built from these 16 bytes in Guid byte order. If the container has no such point,
             // pCP stays null and the following Advise fails.
-            m_ConnectionPointContainer.FindConnectionPoint(ref g3, out pCP);
+            m_ConnectionPointContainer.FindConnectionPoint(ref eventsIid, out pCP);
             m_ConnectionPoint = pCP;
             // A fresh list is created on each Init, so sinks from an earlier, torn-down connection
             // are never carried over.
@@ -665,7 +666,7 @@ namespace BECONTROLSLib {
 
         private void Init() {
             UCOMIConnectionPoint pCP = null;
-            System.Guid g3 = new System.Guid(new byte[] {
+            System.Guid eventsIid = new System.Guid(new byte[] {
                         155,
                         147,
                         28,
@@ -684,7 +685,7 @@ namespace BECONTROLSLib {
                         169});
             // The lookup works the same way as in the grid provider, using this interface's own
             // 16-byte ID.
-            m_ConnectionPointContainer.FindConnectionPoint(ref g3, out pCP);
+            m_ConnectionPointContainer.FindConnectionPoint(ref eventsIid, out pCP);
             m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }

@@ -20,10 +20,10 @@ namespace DBWrapper
 		static string DB_PATH;
 		static string pwd;
 
-		public DBWrapper(string p, string password)
+		public DBWrapper(string path, string password)
 		{
 			dset = new DataSet();
-			DB_PATH = p;
+			DB_PATH = path;
 			pwd = password;			
 			Connect();			
 		}
@@ -70,14 +70,14 @@ namespace DBWrapper
 		private ADODB.Recordset GetRecordSet (string sql, object[] values)
 		{
 				
-			ADODB._Recordset a = new ADODB.RecordsetClass();
+			ADODB.Recordset rs = new ADODB.RecordsetClass();
 			// The read-only recordset is copied into the DataSet by FillTable. Nothing written to
 			// the resulting table goes back to the database.
 			if (values.Length == 0)
-				a.Open(sql,conn, ADODB.CursorTypeEnum.adOpenDynamic ,ADODB.LockTypeEnum.adLockReadOnly,1 );
+				rs.Open(sql,conn, ADODB.CursorTypeEnum.adOpenDynamic ,ADODB.LockTypeEnum.adLockReadOnly,1 );
 			else
-				a.Open(NewCommand(sql, values), Type.Missing, ADODB.CursorTypeEnum.adOpenDynamic, ADODB.LockTypeEnum.adLockReadOnly, -1);
-			return (Recordset) a;
+				rs.Open(NewCommand(sql, values), Type.Missing, ADODB.CursorTypeEnum.adOpenDynamic, ADODB.LockTypeEnum.adLockReadOnly, -1);
+			return rs;
 
 		}
 
@@ -239,12 +239,12 @@ namespace DBWrapper
 			{
 				conn.BeginTrans();
 				inTrans = true;
-				Object obj;
+				Object recordsAffected;
 				Object parameters = Type.Missing;
 				if (values.Length == 0)
-					conn.Execute(sql,out obj,-1);
+					conn.Execute(sql,out recordsAffected,-1);
 				else
-					NewCommand(sql, values).Execute(out obj, ref parameters, -1);
+					NewCommand(sql, values).Execute(out recordsAffected, ref parameters, -1);
 				conn.CommitTrans();
 				inTrans = false;
 				conn.BeginTrans();

@@ -526,7 +526,7 @@ namespace Lorsavel.Pest
 			this.cbSaveBatch.Size = new System.Drawing.Size(136, 16);
 			this.cbSaveBatch.TabIndex = 15;
 			this.cbSaveBatch.Text = "save the batch file";
-			this.cbSaveBatch.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+			this.cbSaveBatch.CheckedChanged += new System.EventHandler(this.cbSaveBatch_CheckedChanged);
 			// 
 			// btnWriteBat
 			// 
@@ -1384,7 +1384,7 @@ namespace Lorsavel.Pest
 		/// </summary>
 		/// <param name="sender">The 'save nona batch file' checkbox</param>
 		/// <param name="e">Mouse click.</param>
-		private void checkBox1_CheckedChanged(object sender, System.EventArgs e)
+		private void cbSaveBatch_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if ( cbSaveBatch.Checked )
 			{

@@ -21,8 +21,7 @@ namespace Lorsavel.Pest.Model
 		{
 			if(this.CladeScores == null)
 			{
-				int length = this.TestClades.Length;
-				CladeScores = new CladeScore[length];
+				CladeScores = new CladeScore[TestClades.Length];
 				int CladeScoreMatchesScore = -1;
 				int CladeScoreConflictsScore = -1;
 				int CladeScoreUnresolvedScore = -1;

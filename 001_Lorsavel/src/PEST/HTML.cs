@@ -18,7 +18,7 @@ namespace PEST
         {
             if (team["colorB"] is System.DBNull)
             {
-                colorBG = 2.55255255e8;
+                colorBG = 255255255;
                 colorFG = 0.0;
             }
             else
@@ -34,10 +34,10 @@ namespace PEST
             // The comparison text is appended straight after compID in every query below, so "0"
             // or any non-numeric value selects all competitions with ">=0", and only a parsed
             // integer narrows it to "=id".
-            string comparisson = ">=0";
+            string comparison = ">=0";
             int compID;
             if (!comp.Equals("0") && int.TryParse(comp, out compID))
-                comparisson = "=" + compID;
+                comparison = "=" + compID;
             System.IO.StreamWriter s = new System.IO.StreamWriter(filename, false, Encoding.UTF8);
             s.WriteLine("<html>");
             s.WriteLine("<head>");
@@ -78,7 +78,7 @@ namespace PEST
             String color;
 
             query = String.Format("select gsID, TeamName, GoalsF, Win, colorB, colorF from stats S, teams T " +
-                    "where S.tid = T.tid AND compID{0} ORDER BY GameDateTime DESC, mID DESC, sID", comparisson);
+                    "where S.tid = T.tid AND compID{0} ORDER BY GameDateTime DESC, mID DESC, sID", comparison);
             s_list = Constants.PESTDB.GetSQLView(query);
             
             int i;
@@ -162,7 +162,7 @@ namespace PEST
             query = String.Format("SELECT TeamName, S.*, ColorB, ColorF FROM (SELECT Count(*) as C, Sum(Win) as W, " +
                  "Sum(Draw) as D, Sum(Loss) as L, Sum(GoalsF) as GF, Sum(GoalsA) as GA, Sum(yCards) as YC, " +
                  "Sum(rCards) as RC, tID FROM Stats AS S WHERE compID{0} GROUP BY tID) S, Teams T WHERE S.tid = T.tID " +
-                 "ORDER BY W * ? + D * ? DESC, W DESC, D DESC, L, GF DESC, GA", comparisson);
+                 "ORDER BY W * ? + D * ? DESC, W DESC, D DESC, L, GF DESC, GA", comparison);
             s_list = Constants.PESTDB.GetSQLView(query, pointsWin, pointsDraw);
             int previousPoints = 0, divisionPoints = 0;
             for (i = 0; i < s_list.Count; i++)
@@ -225,7 +225,7 @@ namespace PEST
             s.WriteLine("</tr>");
             query = String.Format("SELECT TOP 10 FirstName, LastName, TeamName, Gs, ColorB, ColorF FROM " +
                 "(SELECT pID, tID, Count(*) as Gs FROM Goals WHERE compID{0} GROUP BY pID, tID) G, Teams T, " +
-                "Players P WHERE G.pID = P.pid AND G.tID = T.tID ORDER BY Gs DESC", comparisson);
+                "Players P WHERE G.pID = P.pid AND G.tID = T.tID ORDER BY Gs DESC", comparison);
             s_list = Constants.PESTDB.GetSQLView(query);
             previousPoints = 0;
             divisionPoints = 0;

@@ -9,8 +9,6 @@ namespace PEST
 {
 	/// <summary>
 	/// Summary description for frmCompetition.
-	/// 
-	/// WBS: User wants to create a new competition.
 	/// </summary>
 	public class frmCompetition_old : System.Windows.Forms.Form
 	{
@@ -965,17 +963,16 @@ namespace PEST
 
 		private void m_btnAddOK_Click(object sender, System.EventArgs e)
 		{
-			bool bBound = true;
 			// Add mode is true only after the + button was pressed and before Save or Cancel.
 			bool bAdd = !(m_grpCompetition.Enabled);
 			// A true result means every check passed, not that an error occurred.
-			bool bError = CheckErrorFree();
+			bool bErrorFree = CheckErrorFree();
 
-			if (bError)
+			if (bErrorFree)
 			{
 				string sTitle = m_txtCompName.Text.Trim();
 				int iType = 0;
-				if (m_rbTournament.Checked == bBound) iType = 1;
+				if (m_rbTournament.Checked) iType = 1;
 
 				string sSQL;
 				if (bAdd) 

@@ -59,7 +59,7 @@ namespace Tests
 				"INSERT INTO Goals (mID, compID, pID, tID, uID) VALUES (1, 1, 1, 1, 1), (1, 1, 4, 2, 2), (2, 1, 4, 2, 3);");
 			using (frmStatsUser form = new frmStatsUser("1"))
 			{
-				Pest.Call(form, "frmStats_Load");
+				Pest.Call(form, "frmStatsUser_Load");
 				// Goals a game over ann's two England games in competition 1.
 				Assert.Equal(new[] { "D. Beckham" }, Pest.Items(form, "lstPlayerG"));
 				Assert.Equal(new[] { " 0.500" }, Pest.Items(form, "lstGPct"));
@@ -95,7 +95,7 @@ namespace Tests
 		{
 			using (frmLog form = new frmLog(comp))
 			{
-				Pest.Call(form, "frmEditNational_Load");
+				Pest.Call(form, "frmLog_Load");
 				return Pest.Items(form, "lstHome");
 			}
 		}

@@ -176,7 +176,7 @@ namespace Tests
 			SaveMatch();
 			using (frmLog form = new frmLog("1"))
 			{
-				Pest.Call(form, "frmEditNational_Load");
+				Pest.Call(form, "frmLog_Load");
 				Assert.Equal(new[] { "Brazil" }, Pest.Items(form, "lstHome"));
 				Assert.Equal(new[] { "England" }, Pest.Items(form, "lstOpponent"));
 				Assert.Equal(new[] { "   1 - 1(p)" }, Pest.Items(form, "lstScore"));
@@ -190,7 +190,7 @@ namespace Tests
 			string file = SaveMatch();
 			using (frmGameStat form = new frmGameStat("1"))
 			{
-				Pest.Call(form, "frmEditNational_Load");
+				Pest.Call(form, "frmGameStat_Load");
 				Assert.Equal(new[] { "1 - 1", "Brazil", "England", "ann", "bob", "Dida", "David James" },
 					new[] { Pest.Text(form, "lblScore"), Pest.Text(form, "lblTeam1"), Pest.Text(form, "lblTeam2"), Pest.Text(form, "lblUser1"),
 						Pest.Text(form, "lblUser2"), Pest.Text(form, "lblKeeper1"), Pest.Text(form, "lblKeeper2") });
@@ -204,7 +204,7 @@ namespace Tests
 			Pest.Query(file, "UPDATE Stats SET keeperID = NULL WHERE sID = 2");
 			using (frmGameStat form = new frmGameStat("1"))
 			{
-				Pest.Call(form, "frmEditNational_Load");
+				Pest.Call(form, "frmGameStat_Load");
 				Assert.Equal(new[] { "Brazil", "England", "Dida", "" },
 					new[] { Pest.Text(form, "lblTeam1"), Pest.Text(form, "lblTeam2"), Pest.Text(form, "lblKeeper1"), Pest.Text(form, "lblKeeper2") });
 			}
@@ -216,7 +216,7 @@ namespace Tests
 			SaveMatch();
 			using (frmStatsUser form = new frmStatsUser("1"))
 			{
-				Pest.Call(form, "frmStats_Load");
+				Pest.Call(form, "frmStatsUser_Load");
 				SourceGrid2.Grid grid = Pest.Get<SourceGrid2.Grid>(form, "gridRoster");
 				Assert.Equal(2, grid.RowsCount);
 				Assert.Equal(new[] { "1", "Brazil", "1", "0", "1", "0" },

@@ -367,7 +367,7 @@ namespace PEST
 			this.lblTeam2.TabIndex = 8;
 			this.lblTeam2.Text = "Chelsea";
 			this.lblTeam2.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
-			this.lblTeam2.Click += new System.EventHandler(this.lstOpponent_DoubleClick);
+			this.lblTeam2.Click += new System.EventHandler(this.lblTeam_Click);
 			// 
 			// lblUser2
 			// 
@@ -438,7 +438,7 @@ namespace PEST
 			this.lblTeam1.TabIndex = 7;
 			this.lblTeam1.Text = "Arsenal";
 			this.lblTeam1.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
-			this.lblTeam1.Click += new System.EventHandler(this.lstOpponent_DoubleClick);
+			this.lblTeam1.Click += new System.EventHandler(this.lblTeam_Click);
 			// 
 			// lblUser1
 			// 
@@ -501,7 +501,7 @@ namespace PEST
 			this.MaximizeBox = false;
 			this.Name = "frmGameStat";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			this.Load += new System.EventHandler(this.frmEditNational_Load);
+			this.Load += new System.EventHandler(this.frmGameStat_Load);
 			this.groupBox1.ResumeLayout(false);
 			this.groupBox2.ResumeLayout(false);
 			this.groupBox3.ResumeLayout(false);
@@ -512,7 +512,7 @@ namespace PEST
 		}
 		#endregion
 
-		private void frmEditNational_Load(object sender, System.EventArgs e)
+		private void frmGameStat_Load(object sender, System.EventArgs e)
 		{
 			// Clears the sample entries the designer puts in every list, so only this match's data
 			// is shown.
@@ -541,11 +541,11 @@ namespace PEST
 				lblUser1.Text = dv[0]["User1"].ToString();
 				lblUser2.Text = dv[0]["User2"].ToString();
 				
-				string tId = dv[0]["FirstName"].ToString();
+				string firstName = dv[0]["FirstName"].ToString();
 				string gName = dv[0]["LastName"].ToString();
 				// A blank first name leaves just the surname, with no leading space.
-				if(!tId.Equals(""))
-					gName = tId + " " + gName;
+				if(!firstName.Equals(""))
+					gName = firstName + " " + gName;
 				lblKeeper1.Text = gName;
 				
 				// The second Stats row, ordered by sID, is read as the away side. A side whose
@@ -553,10 +553,10 @@ namespace PEST
 				gName = "";
 				if(dv.Count > 1)
 				{
-					tId = dv[1]["FirstName"].ToString();
+					firstName = dv[1]["FirstName"].ToString();
 					gName = dv[1]["LastName"].ToString();
-					if(!tId.Equals(""))
-						gName = tId + " " + gName;
+					if(!firstName.Equals(""))
+						gName = firstName + " " + gName;
 				}
 				lblKeeper2.Text = gName;
 				
@@ -597,10 +597,10 @@ namespace PEST
 				dv = Constants.PESTDB.GetSQLView(String.Format("SELECT G.pid, G.gid, FirstName, LastName, TeamName, GoalTypeInit FROM Goals G, Teams T, Players P, LookupGoalTypes LU where G.mid = {0} and G.tid = T.tid and G.pid = P.pid and LU.GoalType = G.GoalType", matchId));
 				for(int i = 0; i < dv.Count; i++)
 				{
-					tId = dv[i]["FirstName"].ToString();
+					firstName = dv[i]["FirstName"].ToString();
 					gName = dv[i]["LastName"].ToString();
-					if(!tId.Equals(""))
-						gName = tId + " " + gName;
+					if(!firstName.Equals(""))
+						gName = firstName + " " + gName;
 					string type = dv[i]["GoalTypeInit"].ToString();
 					// The goal type initial is appended in brackets only when the lookup gives
 					// one.
@@ -628,10 +628,10 @@ namespace PEST
 				dv = Constants.PESTDB.GetSQLView(bSql);
 				for(int i = 0; i < dv.Count; i++)
 				{
-					tId = dv[i]["FirstName"].ToString().Trim();
+					firstName = dv[i]["FirstName"].ToString().Trim();
 					gName = dv[i]["LastName"].ToString().Trim();
-					if(!tId.Equals(""))
-						gName = tId + " " + gName;
+					if(!firstName.Equals(""))
+						gName = firstName + " " + gName;
 					string sT = dv[i]["TeamName"].ToString().Trim();
 					bool red = Convert.ToBoolean(dv[i]["IsRedCard"]);
 					
@@ -667,7 +667,7 @@ namespace PEST
 		/// <summary>
 		/// Clicking a team name opens that team's stats. An empty label does nothing.
 		/// </summary>
-		private void lstOpponent_DoubleClick(object sender, System.EventArgs e)
+		private void lblTeam_Click(object sender, System.EventArgs e)
 		{
 			Label l = (Label) sender;
 			string link = l.Text;

@@ -25,18 +25,18 @@ namespace PEST
 		private System.Collections.ArrayList matchIDs;
 		private System.ComponentModel.Container components = null;
 
-		public frmLog(string s)
+		public frmLog(string comp)
 		{
 			InitializeComponent();
 
 			int compID;
-			if( s.Equals( "0" ) )
+			if( comp.Equals( "0" ) )
 			{
 				// The value is spliced after Stats.compID in the query, so "0" selects all
 				// competitions with ">=0".
 				m_sCompID = ">=0";
 			}
-			else if( int.TryParse( s, out compID ) )
+			else if( int.TryParse( comp, out compID ) )
 			{
 				m_sCompID = "=" + compID;
 			}
@@ -158,7 +158,7 @@ namespace PEST
 			this.lstOpponent.Name = "lstOpponent";
 			this.lstOpponent.Size = new System.Drawing.Size(144, 270);
 			this.lstOpponent.TabIndex = 2;
-			this.lstOpponent.DoubleClick += new System.EventHandler(this.lstOpponent_DoubleClick);
+			this.lstOpponent.DoubleClick += new System.EventHandler(this.lstTeam_DoubleClick);
 			// 
 			// lstScore
 			// 
@@ -210,7 +210,7 @@ namespace PEST
 			this.lstHome.Name = "lstHome";
 			this.lstHome.Size = new System.Drawing.Size(152, 270);
 			this.lstHome.TabIndex = 2;
-			this.lstHome.DoubleClick += new System.EventHandler(this.lstOpponent_DoubleClick);
+			this.lstHome.DoubleClick += new System.EventHandler(this.lstTeam_DoubleClick);
 			// 
 			// lstDate
 			// 
@@ -259,14 +259,14 @@ namespace PEST
 			this.Name = "frmLog";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "PEST: Game Log";
-			this.Load += new System.EventHandler(this.frmEditNational_Load);
+			this.Load += new System.EventHandler(this.frmLog_Load);
 			this.groupBox1.ResumeLayout(false);
 			this.ResumeLayout(false);
 
 		}
 #endregion
 
-		private void frmEditNational_Load(object sender, System.EventArgs e)
+		private void frmLog_Load(object sender, System.EventArgs e)
 		{
 			lstDate.Items.Clear();
 			lstHome.Items.Clear();
@@ -292,10 +292,10 @@ namespace PEST
 				string winLabel = dv[i]["Result"].ToString();
 				switch( gsType )
 				{
-					case 2:
+					case (int)Constants.StageTypes.ET:
 						et = "(e)";
 						break;
-					case 3:
+					case (int)Constants.StageTypes.PK:
 						et = "(p)";
 						break;
 				}
@@ -307,7 +307,7 @@ namespace PEST
 
 				// A penalty winner gets the marker before the score, e.g. "(p)3 - 2"; every other
 				// row is indented three spaces and gets any marker after.
-				if( gsType == 3 && winLabel.Equals("W") )
+				if( gsType == (int)Constants.StageTypes.PK && winLabel.Equals("W") )
 				{
 					this.lstScore.Items.Add( et + dv[i]["Score"].ToString() );
 				}
@@ -326,7 +326,7 @@ namespace PEST
 			WindowState = FormWindowState.Normal;
 		}
 
-		private void lstOpponent_DoubleClick(object sender, System.EventArgs e)
+		private void lstTeam_DoubleClick(object sender, System.EventArgs e)
 		{
 			RankListBox rlb = (RankListBox)sender;
 			if( rlb.Items.Count > 0 && rlb.SelectedItem != null )

@@ -655,7 +655,7 @@ namespace PEST
 			this.Name = "frmStatsUser";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "PEST: Manager Statistics";
-			this.Load += new System.EventHandler(this.frmStats_Load);
+			this.Load += new System.EventHandler(this.frmStatsUser_Load);
 			this.groupBox2.ResumeLayout(false);
 			this.groupBox3.ResumeLayout(false);
 			this.groupBox4.ResumeLayout(false);
@@ -882,7 +882,7 @@ namespace PEST
             lblPlayerYC.Text = plbl;
             lblPlayerRC.Text = plbl;
             int rank = 0;
-            int prevPtsRank = 0;
+            int prevPoints = 0;
             
 			DataView standings = Constants.PESTDB.GetSQLView(tSql);
 		    SourceGrid2.VisualModels.Common commonModel = new SourceGrid2.VisualModels.Common();
@@ -890,22 +890,21 @@ namespace PEST
             commonModel.ForeColor = Color.Orange;
 			for(int tIndex = 0; tIndex < standings.Count; tIndex++)
 			{
-				int i = tIndex;
                 // Three points for a win and one for a draw: 5 W and 2 D give 17.
-                int iPoints = (System.Convert.ToInt32(standings[i]["W"])*3)+System.Convert.ToInt32(standings[i]["D"]);
+                int iPoints = (System.Convert.ToInt32(standings[tIndex]["W"])*3)+System.Convert.ToInt32(standings[tIndex]["D"]);
 				// Column 2 is W and column 1 is GP, so this is the win ratio to three places: 5
 				// wins in 8 games gives 0.625. GP comes from COUNT(*) over a group, so it is at
 				// least 1.
-				double PCT = Math.Round((System.Convert.ToDouble(standings[i][2])/System.Convert.ToDouble(standings[i][1])),3);
+				double PCT = Math.Round((System.Convert.ToDouble(standings[tIndex][2])/System.Convert.ToDouble(standings[tIndex][1])),3);
 				string sPct = Constants.PercenttoString(PCT);
             // Rows arrive sorted by points, then wins, draws and losses, and the rank changes only
             // when the points change, so equal points share a rank and the next different total
             // takes its row position: 10, 10, 7 points rank 1, 1, 3. The first row is ranked 1
             // even with no points.
-            if(iPoints != prevPtsRank || tIndex == 0)
+            if(iPoints != prevPoints || tIndex == 0)
             {
                 rank = tIndex+1;
-                prevPtsRank = iPoints;
+                prevPoints = iPoints;
             }
 				// Row 0 is the header, so data row tIndex goes to grid row tIndex+1.
 				gridRoster.Rows.Insert(tIndex+1);
@@ -1025,7 +1024,7 @@ namespace PEST
 		/// userDV is sorted by Login before the combo is filled, so combo index i and userDV row i
 		/// are the same user, which GetUserID relies on.
 		/// </summary>
-		private void frmStats_Load(object sender, System.EventArgs e)
+		private void frmStatsUser_Load(object sender, System.EventArgs e)
 		{
 			userDV = Constants.PESTDB.GetView(Constants.tblUsers); 
 			userDV.Sort = "Login";

@@ -19,10 +19,10 @@ namespace PEST
 		
 		public void UpdateSelectedIndex( object sender, EventArgs e )
 		{
-			int count;
+			int index;
 
 			// Update the selected index on our sibling list boxes.
-			count = this.SelectedIndex;
+			index = this.SelectedIndex;
 
             for (int j = 0; j < this.Parent.Controls.Count; ++j)
             {
@@ -34,8 +34,8 @@ namespace PEST
                     // A sibling with fewer items keeps its own selection rather than getting an
                     // index out of range; this box is also among the siblings, so it sets its own
                     // index again.
-                    if (count < objSibling.Items.Count)
-                        objSibling.SelectedIndex = count;
+                    if (index < objSibling.Items.Count)
+                        objSibling.SelectedIndex = index;
                 }
             }
 		}
@@ -46,10 +46,10 @@ namespace PEST
         /// </summary>
         public void UpdateMoveScroll(object sender, MouseEventArgs e)
         {
-            int count;
+            int topIndex;
 
             // Update the scroll bars on our sibling list boxes.
-            count = this.TopIndex;
+            topIndex = this.TopIndex;
 
             for (int j = 0; j < this.Parent.Controls.Count; ++j)
             {
@@ -58,8 +58,8 @@ namespace PEST
                 {
                     // Since our control is a RankListBox, we're safe to cast it to one.
                     RankListBox objSibling = (RankListBox)this.Parent.Controls[j];
-                    if (count < objSibling.Items.Count)
-                        objSibling.TopIndex = count;
+                    if (topIndex < objSibling.Items.Count)
+                        objSibling.TopIndex = topIndex;
                 }
             }
         }

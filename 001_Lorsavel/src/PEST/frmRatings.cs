@@ -152,13 +152,13 @@ namespace PEST
 			MakeTable(Convert.ToInt16(m_txtPlayers.Text));
 		}
 
-		private void MakeTable(int p)
+		private void MakeTable(int numPlayers)
 		{
-			// Rounds needed for p players plus one for the winner: p=8 gives 3+1=4; p=5 rounds
-			// log2 up to 3, so 4 rounds; p=1 gives 1.
-			int roundCount = (int)Math.Ceiling(Math.Log(p, 2))+1;
-			// First-round slots are the next power of two at or above p: p=5 gives 8 rows, p=8
-			// gives 8.
+			// Rounds needed for the players plus one for the winner: 8 players give 3+1=4; 5
+			// round log2 up to 3, so 4 rounds; 1 gives 1.
+			int roundCount = (int)Math.Ceiling(Math.Log(numPlayers, 2))+1;
+			// First-round slots are the next power of two at or above the player count: 5 players
+			// give 8 rows, 8 give 8.
 			int rows = (int) Math.Pow(2, roundCount - 1);
 
 			grid1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
